@@ -73,7 +73,16 @@ namespace Belnoto_install
                     MessageBox.Show("Belnoto Desktop could not be started from " + InstallDir + ". " + ex.Message, "Belnoto Desktop Setup");
                 }
             }
-            Application.Exit();
+            // Application.Exit raises FormClosing on every open form again, the one closing now
+            // too, so it waits until the handler that called this is done.
+            Timer exit_timer = new Timer();
+            exit_timer.Interval = 1;
+            exit_timer.Tick += (sender, e) =>
+            {
+                exit_timer.Dispose();
+                Application.Exit();
+            };
+            exit_timer.Start();
         }
     }
 }

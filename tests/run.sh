@@ -1,0 +1,14 @@
+#!/bin/bash
+# Builds the three programs and the tests, then runs the tests on a virtual X display (Xvfb) with
+# a window manager, the stand-ins of stubs/ started first. HOME is a fresh folder for the run.
+set -e
+cd "$(dirname "$0")/.."
+dotnet build tests/Tests.csproj -nologo -v q
+bash stubs/setup_hosts.sh
+work=$(mktemp -d)
+python3 stubs/sync_service/server.py "$work/sync.json" & sync=$!
+python3 stubs/license_server/server.py & license=$!
+trap 'kill $sync $license 2>/dev/null; rm -rf "$work"' EXIT
+export HOME="$work/home" MONO_IOMAP=all
+mkdir -p "$HOME"
+xvfb-run -a -s "-screen 0 1280x1024x24" bash -c 'openbox & sleep 1; mono tests/bin/runner/xunit.console.exe tests/bin/Tests.dll -noshadow -parallel none "$@"' run "$@"
