@@ -285,11 +285,11 @@ namespace Belnoto
                     int row_count = dataGridView1.RowCount;
                     if (current_index >= 0 && current_index < row_count - 1)
                     {
-                        dataGridView1.Rows[current_index + 1].Cells[0].Selected = true;
+                        dataGridView1.CurrentCell = dataGridView1.Rows[current_index + 1].Cells[0];
                     }
                     else if (current_index == row_count - 1)
                     {
-                        dataGridView1.Rows[0].Cells[0].Selected = true;
+                        dataGridView1.CurrentCell = dataGridView1.Rows[0].Cells[0];
                     }
 
                     return true;
@@ -316,7 +316,7 @@ namespace Belnoto
                     {
                         dataGridView1.Rows[current_index].Selected = false;
                         dataGridView1.Rows[current_index + 1].Selected = true;
-                        dataGridView1.Rows[current_index + 1].Cells[0].Selected = true;
+                        dataGridView1.CurrentCell = dataGridView1.Rows[current_index + 1].Cells[0];
                     }
                     e.Handled = true;
                 }
@@ -326,7 +326,7 @@ namespace Belnoto
                     {
                         dataGridView1.Rows[current_index].Selected = false;
                         dataGridView1.Rows[current_index - 1].Selected = true;
-                        dataGridView1.Rows[current_index - 1].Cells[0].Selected = true;
+                        dataGridView1.CurrentCell = dataGridView1.Rows[current_index - 1].Cells[0];
                     }
                     e.Handled = true;
                 }
@@ -450,7 +450,9 @@ namespace Belnoto
             int wait_time_before_inserting = Globals.ReadIntFromINI("options", "wait_time_before_inserting_text", Globals.OptionsINI, 450);
             int wait_time_for_modifiers = Globals.ReadIntFromINI("options", "wait_time_for_modifiers", Globals.OptionsINI, 50);
 
-            System.Threading.Thread.Sleep(wait_time_before_inserting);
+            // On X the new clipboard text is given out by this program, so window messages are
+            // handled while it waits here and below.
+            frmMain.Wait(wait_time_before_inserting);
             // A flag of 0 presses a key and 2 releases it. Control is held for
             // wait_time_for_modifiers before V, so the target sees Ctrl+V.
             frmMain.keybd_event((byte)Keys.ControlKey, 0, 0, UIntPtr.Zero); //Press control key.
@@ -463,7 +465,7 @@ namespace Belnoto
             {
                 // Waits again before restoring, so the target can read the inserted text before
                 // the clipboard changes back. A failed restore is ignored.
-                System.Threading.Thread.Sleep(wait_time_before_inserting);
+                frmMain.Wait(wait_time_before_inserting);
                 Clipboard.SetText(s2);
             }
             catch

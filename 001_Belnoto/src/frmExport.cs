@@ -271,7 +271,7 @@ namespace Belnoto
                     if (selected_row < dataGridView1.Rows.Count - 1) {
                         dataGridView1.Rows[selected_row].Selected = false;
                         dataGridView1.Rows[selected_row + 1].Selected = true;
-                        dataGridView1.Rows[selected_row + 1].Cells[0].Selected = true;
+                        dataGridView1.CurrentCell = dataGridView1.Rows[selected_row + 1].Cells[0];
                     }
                     // Marking the key handled keeps the arrow from moving the caret in the text
                     // box while it moves the grid selection.
@@ -281,7 +281,7 @@ namespace Belnoto
                         if (selected_row > 0) {
                             dataGridView1.Rows[selected_row].Selected = false;
                             dataGridView1.Rows[selected_row - 1].Selected = true;
-                            dataGridView1.Rows[selected_row - 1].Cells[0].Selected = true;
+                            dataGridView1.CurrentCell = dataGridView1.Rows[selected_row - 1].Cells[0];
                         }
                         e.Handled = true;
                     }
