@@ -13,12 +13,14 @@ namespace Belnoto.Tests
     /// </summary>
     public class Belnoto_Data
     {
+        public readonly string home;
         public readonly string work;
         public readonly string scripts;
 
         public Belnoto_Data()
         {
-            work = UI.New_Folder() + "/Belnoto5";
+            home = UI.New_Folder();
+            work = home + "/.config/Belnoto5";
             scripts = UI.New_Folder();
             Directory.CreateDirectory(work);
             Globals.WorkPath = work;
