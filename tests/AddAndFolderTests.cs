@@ -15,8 +15,7 @@ namespace Belnoto.Tests
 
         private static void Click(Form form, string button)
         {
-            UI.Field<Button>(form, button).PerformClick();
-            UI.Pump(100);
+            UI.Click(form, button);
         }
 
         [Fact]
@@ -148,7 +147,6 @@ namespace Belnoto.Tests
                 frmMain main = data.Start();
                 frmAdd add = new frmAdd(main);
                 add.Show();
-                UI.Field<TabControl>(add, "tabControl1").SelectedIndex = 2;
                 ListBox list = UI.Field<ListBox>(add, "lstLetterCommands");
                 Assert.Equal("s: https://shop.example/?q=", list.Items[0]);
                 list.SelectedIndex = 0;

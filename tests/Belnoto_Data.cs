@@ -25,7 +25,10 @@ namespace Belnoto.Tests
             Directory.CreateDirectory(work);
             Globals.WorkPath = work;
             Globals.command_line_parameters = "";
-            File.WriteAllText(work + "/options.ini", "[options]\r\nskin=Belnoto Slate\r\n");
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "default settings", "options.ini"), work + "/options.ini");
+            // The autoindex presets would list the test run's own home folder; tests that use the
+            // autoindex name their folders.
+            Write("autoindex/indexoptions.ini", "[settings]\r\n");
         }
 
         public void Write(string file, string text)

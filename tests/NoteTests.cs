@@ -107,7 +107,7 @@ namespace Belnoto.Tests
                 Assert.Equal(note.UniqueID.ToString(), data.INI("reminders", "1-noteid", reminders));
                 Assert.Equal(due.ToString("yyyy-MM-dd HH:mm:00"), data.INI("reminders", "1-time", reminders));
                 UI.Call(main, "tmrReminders_Tick", null, EventArgs.Empty);
-                Assert.False(Globals.notes_open_notes().Any(n => n.Visible));
+                Assert.DoesNotContain(Globals.notes_open_notes(), n => n.Visible);
 
                 // A minute later, as the reminders timer sees it.
                 data.Set("reminders", "1-time", DateTime.Now.AddSeconds(-1).ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture), reminders);

@@ -22,11 +22,14 @@ namespace Belnoto.Tests
         public static readonly Queue<DialogResult> answers = new Queue<DialogResult>();
         public static readonly List<Func<Form, bool>> handlers = new List<Func<Form, bool>>();
         private static System.Windows.Forms.Timer watcher;
+        private static readonly List<Exception> thread_exceptions = new List<Exception>();
 
         static UI()
         {
             ui_thread = new Thread(() =>
             {
+                // An exception in an event handler fails the test instead of opening Mono's dialog.
+                Application.ThreadException += (s, e) => thread_exceptions.Add(e.Exception);
                 watcher = new System.Windows.Forms.Timer { Interval = 100 };
                 watcher.Tick += (s, e) => Answer_Modal_Windows();
                 watcher.Start();
@@ -54,6 +57,9 @@ namespace Belnoto.Tests
                     messages.Clear();
                     answers.Clear();
                     handlers.Clear();
+                    thread_exceptions.Clear();
+                    // Each test starts with an empty clipboard.
+                    Belnoto_Data.Run("xsel", "-b -c");
                     try
                     {
                         body();
@@ -62,7 +68,9 @@ namespace Belnoto.Tests
                     {
                         failure = ex;
                     }
-                    foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                    failure = failure ?? thread_exceptions.FirstOrDefault();
+                    // The last opened first: a window may still call the one that opened it.
+                    foreach (Form form in Application.OpenForms.Cast<Form>().Reverse().ToList())
                     {
                         form.Close();
                         form.Dispose();
@@ -134,6 +142,24 @@ namespace Belnoto.Tests
                     }
                 }
             }
+        }
+
+        /// <summary>
+        /// Clicks the form's button as the user does: its tab is brought to the front first.
+        /// </summary>
+        public static void Click(Form form, string button)
+        {
+            Button control = Field<Button>(form, button);
+            for (Control parent = control.Parent; parent != null; parent = parent.Parent)
+            {
+                TabPage page = parent as TabPage;
+                if (page != null)
+                {
+                    ((TabControl)page.Parent).SelectedTab = page;
+                }
+            }
+            control.PerformClick();
+            Pump(100);
         }
 
         public static object Field(object target, string name)

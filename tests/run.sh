@@ -10,5 +10,6 @@ python3 stubs/sync_service/server.py "$work/sync.json" & sync=$!
 python3 stubs/license_server/server.py & license=$!
 trap 'kill $sync $license 2>/dev/null; rm -rf "$work"' EXIT
 export HOME="$work/home" MONO_IOMAP=all
-mkdir -p "$HOME"
+# Windows always has the Run key that the options window reads; Mono's registry gets it here.
+mkdir -p "$HOME/.mono/registry/CurrentUser/software/microsoft/windows/currentversion/run"
 xvfb-run -a -s "-screen 0 1280x1024x24" bash -c 'openbox & sleep 1; mono tests/bin/runner/xunit.console.exe tests/bin/Tests.dll -noshadow -parallel none "$@"' run "$@"
