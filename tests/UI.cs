@@ -21,7 +21,7 @@ namespace Belnoto.Tests
         public static readonly List<string> messages = new List<string>();
         public static readonly Queue<DialogResult> answers = new Queue<DialogResult>();
         public static readonly List<Func<Form, bool>> handlers = new List<Func<Form, bool>>();
-        private static System.Windows.Forms.Timer watcher;
+        private static readonly HashSet<Form> being_handled = new HashSet<Form>();
         private static readonly List<Exception> thread_exceptions = new List<Exception>();
 
         static UI()
@@ -30,9 +30,7 @@ namespace Belnoto.Tests
             {
                 // An exception in an event handler fails the test instead of opening Mono's dialog.
                 Application.ThreadException += (s, e) => thread_exceptions.Add(e.Exception);
-                watcher = new System.Windows.Forms.Timer { Interval = 100 };
-                watcher.Tick += (s, e) => Answer_Modal_Windows();
-                watcher.Start();
+                Watch();
                 for (;;)
                 {
                     Action action = work.Take();
@@ -117,11 +115,23 @@ namespace Belnoto.Tests
             return true;
         }
 
+        /// <summary>
+        /// A timer that answers the modal windows. A timer does not tick while its own tick runs,
+        /// so a handler gets its own watcher for the windows it opens.
+        /// </summary>
+        private static System.Windows.Forms.Timer Watch()
+        {
+            System.Windows.Forms.Timer watcher = new System.Windows.Forms.Timer { Interval = 100 };
+            watcher.Tick += (s, e) => Answer_Modal_Windows();
+            watcher.Start();
+            return watcher;
+        }
+
         private static void Answer_Modal_Windows()
         {
             foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
             {
-                if (form.IsDisposed || !form.Visible)
+                if (form.IsDisposed || !form.Visible || being_handled.Contains(form))
                 {
                     continue;
                 }
@@ -135,7 +145,19 @@ namespace Belnoto.Tests
                 }
                 foreach (Func<Form, bool> handler in handlers.ToList())
                 {
-                    if (handler(form))
+                    being_handled.Add(form);
+                    System.Windows.Forms.Timer nested = Watch();
+                    bool handled;
+                    try
+                    {
+                        handled = handler(form);
+                    }
+                    finally
+                    {
+                        nested.Dispose();
+                        being_handled.Remove(form);
+                    }
+                    if (handled)
                     {
                         handlers.Remove(handler);
                         break;

@@ -96,7 +96,9 @@ namespace WelveTix
 
             if (this_user[0].machine_id.Length == 0)
             {
-                new frmMachine(this).ShowDialog();
+                // Not modal: under Mono, Application.Exit from a modal window (its Exit button)
+                // would leave the program running.
+                new frmMachine(this).Show();
             }
             else if (sync_response == "true" || sync_response == "yes but has never run sync")
             {

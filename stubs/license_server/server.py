@@ -8,6 +8,9 @@ CERT = os.path.join(os.path.dirname(os.path.abspath(__file__)), "..", ".certs", 
 
 
 class Handler(http.server.BaseHTTPRequestHandler):
+    def log_message(self, format, *args):
+        pass
+
     def do_GET(self):
         if self.path.startswith("/order/validate/"):
             body = b"belnoto is unregistered on this machine"

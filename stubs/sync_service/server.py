@@ -67,6 +67,9 @@ def answer(state, form):
 
 
 class Handler(http.server.BaseHTTPRequestHandler):
+    def log_message(self, format, *args):
+        pass
+
     state_file = ""
 
     def do_POST(self):
