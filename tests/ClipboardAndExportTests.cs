@@ -57,8 +57,10 @@ namespace Belnoto.Tests
                 UI.Field<TextBox>(form, "txtEntry").Text = "MEET";
                 Assert.Equal(new[] { "meeting notes" }, Rows(form));
 
-                Belnoto_Data.Run("xsel", "-b -c");
+                Belnoto_Data.Type(main, "clear clipboard");
+                Belnoto_Data.Press(main.txtEntry, Keys.Return);
                 Assert.True(UI.Until(() => main.belnoto_clipboard.Count == 0));
+                Assert.Equal("", Belnoto_Data.Run("xsel", "-b -o"));
             });
         }
 

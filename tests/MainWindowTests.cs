@@ -120,6 +120,12 @@ namespace Belnoto.Tests
                 Assert.False(File.Exists(notepad + ".out"));
                 Assert.False(main.Visible);
                 Assert.Equal(new[] { "my notes" }, Globals.History_List);
+
+                // The hotkey and Down on the empty entry list the history.
+                Belnoto_Data.Press(main.txtEntry, Keys.Down);
+                Assert.Equal(new[] { "my notes" }, Matches(main).Select(m => m.row_name));
+                Belnoto_Data.Press(main.txtEntry, Keys.Return);
+                Assert.Equal(new[] { "my notes", "my notes" }, Globals.History_List);
             });
         }
 
