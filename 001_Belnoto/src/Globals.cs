@@ -56,23 +56,26 @@ namespace Belnoto
         /// </summary>
         public static void Fill_Missing_Settings()
         {
-            Fill_Missing_Settings(InstallDir + "\\default settings", WorkPath);
+            Copy_Folder(InstallDir + "\\default settings", WorkPath, false);
         }
 
-        private static void Fill_Missing_Settings(string from_folder, string to_folder)
+        /// <summary>
+        /// Copies a folder's whole tree; a file already there is replaced only with overwrite.
+        /// </summary>
+        public static void Copy_Folder(string from_folder, string to_folder, bool overwrite)
         {
             Directory.CreateDirectory(to_folder);
             foreach (string file in Directory.GetFiles(from_folder))
             {
                 string to_file = Path.Combine(to_folder, Path.GetFileName(file));
-                if (!File.Exists(to_file))
+                if (overwrite || !File.Exists(to_file))
                 {
-                    File.Copy(file, to_file);
+                    File.Copy(file, to_file, overwrite);
                 }
             }
             foreach (string folder in Directory.GetDirectories(from_folder))
             {
-                Fill_Missing_Settings(folder, Path.Combine(to_folder, Path.GetFileName(folder)));
+                Copy_Folder(folder, Path.Combine(to_folder, Path.GetFileName(folder)), overwrite);
             }
         }
 
@@ -263,6 +266,19 @@ namespace Belnoto
         }
 
         /// <summary>
+        /// A letter command's replacements written as setup writes them.
+        /// </summary>
+        public static string Replacements_Text(Letter_Command command)
+        {
+            StringBuilder replacements = new StringBuilder();
+            for (int i = 0; i < command.replace_this.Count; i++)
+            {
+                replacements.Append(command.replace_this[i] + " >> " + command.replace_with[i] + ",.");
+            }
+            return replacements.ToString();
+        }
+
+        /// <summary>
         /// Sets a letter command's replacements from pairs written as "# &gt;&gt; %23,.@ &gt;&gt; %40,.".
         /// </summary>
         public static void Set_Replacements(Letter_Command command, string replacements)
@@ -285,14 +301,9 @@ namespace Belnoto
             List<string> lines = new List<string>();
             foreach (Letter_Command command in Letter_Commands)
             {
-                StringBuilder replacements = new StringBuilder();
-                for (int i = 0; i < command.replace_this.Count; i++)
-                {
-                    replacements.Append(command.replace_this[i] + " >> " + command.replace_with[i] + ",.");
-                }
                 lines.Add(command.name + "-url=" + command.url);
                 lines.Add(command.name + "-path=" + command.path);
-                lines.Add(command.name + "-replacements=" + replacements);
+                lines.Add(command.name + "-replacements=" + Replacements_Text(command));
             }
             WriteINISection("letters", lines, WorkPath + "\\lettercommands.ini");
         }

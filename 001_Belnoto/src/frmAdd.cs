@@ -201,7 +201,7 @@ namespace Belnoto
             Letter_Command command = Globals.Letter_Commands[lstLetterCommands.SelectedIndex];
             txtLetter.Text = command.name;
             txtLetterURL.Text = command.url;
-            txtLetterReplacements.Text = string.Concat(command.replace_this.Select((r, i) => r + " >> " + command.replace_with[i] + ",."));
+            txtLetterReplacements.Text = Globals.Replacements_Text(command);
         }
 
         /// <summary>

@@ -43,8 +43,12 @@ namespace Belnoto
                 cmbColor.Items.Add(html + " (" + image + ")");
             }
 
+            // The note's own colour is chosen, or the theme's first when the note has another.
             string backcolor = Globals.ReadINI("properties", "backcolor", Note_INI);
-            cmbColor.SelectedIndex = Math.Max(theme_colors.FindIndex(c => c[0] == backcolor), (theme_colors.Count > 0) ? 0 : -1);
+            if (theme_colors.Count > 0)
+            {
+                cmbColor.SelectedIndex = Math.Max(0, theme_colors.FindIndex(c => c[0] == backcolor));
+            }
             try
             {
                 lblPreview.ForeColor = ColorTranslator.FromHtml(Globals.ReadINI("properties", "textcolor", Note_INI));

@@ -166,20 +166,7 @@ namespace WelveTix
             }
             foreach (string folder in Directory.GetDirectories(work_path).Where(f => Path.GetFileName(f) != "backup"))
             {
-                Copy_Folder(folder, Path.Combine(backup, Path.GetFileName(folder)));
-            }
-        }
-
-        private static void Copy_Folder(string from_folder, string to_folder)
-        {
-            Directory.CreateDirectory(to_folder);
-            foreach (string file in Directory.GetFiles(from_folder))
-            {
-                File.Copy(file, Path.Combine(to_folder, Path.GetFileName(file)), true);
-            }
-            foreach (string folder in Directory.GetDirectories(from_folder))
-            {
-                Copy_Folder(folder, Path.Combine(to_folder, Path.GetFileName(folder)));
+                Belnoto.Globals.Copy_Folder(folder, Path.Combine(backup, Path.GetFileName(folder)), true);
             }
         }
 

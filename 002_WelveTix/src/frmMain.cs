@@ -37,6 +37,7 @@ namespace WelveTix
         /// </summary>
         public string sync_response = "";
         public List<Sync_Failure> sync_failures = new List<Sync_Failure>();
+        private string last_sync = "";
         private string command_line;
 
         public frmMain(string cmdline)
@@ -193,8 +194,6 @@ namespace WelveTix
         }
 
         #region upload
-
-        private string last_sync = "";
 
         private void tmrSync_Tick(object sender, EventArgs e)
         {
