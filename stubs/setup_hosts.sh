@@ -1,11 +1,11 @@
 #!/bin/bash
 # Points the outside services' host names at this machine for their stand-ins (license_server,
 # sync_service): an /etc/hosts line for each, and a certificate for both names from a local
-# authority that the machine (and Mono, through ca-certificates-mono) trusts. Run as root; it
-# does its work once and leaves what is already there.
+# authority that the machine (and Mono, through ca-certificates-mono) trusts, kept in
+# /var/lib/belnoto-stand-ins for every checkout. Run as root; it does its work once and leaves
+# what is already there.
 set -e
-here=$(cd "$(dirname "$0")" && pwd)
-certs="$here/.certs"
+certs=/var/lib/belnoto-stand-ins
 grep -q "license-server.example" /etc/hosts || echo "127.0.0.2 license-server.example" >> /etc/hosts
 grep -q "sync-service.example" /etc/hosts || echo "127.0.0.3 sync-service.example" >> /etc/hosts
 if [ ! -f "$certs/server.pem" ]; then

@@ -2,9 +2,9 @@
 """Stand-in for the licence server at https://license-server.example: it refuses every
 validation ("belnoto is unregistered on this machine"), so no licence check ever passes.
 Run stubs/setup_hosts.sh first (host name and certificate). Usage: server.py [ADDRESS]"""
-import http.server, os, ssl, sys
+import http.server, ssl, sys
 
-CERT = os.path.join(os.path.dirname(os.path.abspath(__file__)), "..", ".certs", "server.pem")
+CERT = "/var/lib/belnoto-stand-ins/server.pem"
 
 
 class Handler(http.server.BaseHTTPRequestHandler):

@@ -5,7 +5,7 @@ JSON state file, and answers the POSTs WelveTix sends with "success..." or "erro
 Run stubs/setup_hosts.sh first (host name and certificate). Usage: server.py STATE_FILE [ADDRESS]"""
 import http.server, json, os, secrets, ssl, sys, threading, time, urllib.parse
 
-CERT = os.path.join(os.path.dirname(os.path.abspath(__file__)), "..", ".certs", "server.pem")
+CERT = "/var/lib/belnoto-stand-ins/server.pem"
 LICENSED = ("true", "yes but has never run sync")
 lock = threading.Lock()
 
