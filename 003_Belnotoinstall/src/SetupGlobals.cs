@@ -66,7 +66,8 @@ namespace Belnoto_install
             {
                 try
                 {
-                    System.Diagnostics.Process.Start(InstallDir + "\\Belnoto.exe");
+                    // A path with "/" only: Mono finds the started exe's config (its dllmap) by it.
+                    System.Diagnostics.Process.Start(Path.Combine(InstallDir, "Belnoto.exe"));
                 }
                 catch (Exception ex)
                 {
