@@ -216,7 +216,11 @@ namespace Belnoto.Tests
                 UI.Field<TextBox>(export, "txtEntry").Text = "";
                 UI.Pump(500);
 
-                Select(list, "tv");
+                // The arrow keys in the search box move the row that Add takes.
+                for (int i = 0; i < 4; i++)
+                {
+                    Belnoto_Data.Press(UI.Field<TextBox>(export, "txtEntry"), Keys.Down);
+                }
                 UI.Call(export, "dataGridView1_CellDoubleClick", null, new DataGridViewCellEventArgs(0, 0));
                 Select(list, "Work");
                 UI.Field<Button>(export, "btnAdd").PerformClick();
