@@ -10,20 +10,14 @@ namespace Belnoto
     {
         public enum IconSize
         {
-            Large = 0,
-            Small = 1
+            Large = 0
         }
 
         public static Bitmap GetFileIcon(string name, IconSize size, bool linkOverlay)
         {
             using (Icon icon = Icon.ExtractAssociatedIcon(name))
             {
-                Bitmap bitmap = icon.ToBitmap();
-                if (size == IconSize.Small)
-                {
-                    return new Bitmap(bitmap, 16, 16);
-                }
-                return bitmap;
+                return icon.ToBitmap();
             }
         }
     }
