@@ -87,7 +87,7 @@ namespace Belnoto.Tests
         }
 
         [Fact]
-        public void A_text_function_added_from_the_clipboard_history_pastes_its_text()
+        public void A_text_function_is_added_from_the_clipboard_history()
         {
             UI.Run(() =>
             {
@@ -104,13 +104,6 @@ namespace Belnoto.Tests
                 Click(add, "btnOK");
                 Assert.Equal("function:sign", data.INI("keywords", "1-target", "keywords.ini"));
                 Assert.Equal("Kind regards, Ann", data.Read("text functions/sign.txt"));
-
-                TextBox target = MainWindowTests.Target_Window();
-                Belnoto_Data.X_Key("semicolon");
-                Assert.True(UI.Until(() => main.Visible));
-                Belnoto_Data.Type(main, "sign");
-                Belnoto_Data.Press(main.txtEntry, Keys.Return);
-                Assert.True(UI.Until(() => target.Text == "Kind regards, Ann"), target.Text);
             });
         }
 

@@ -19,10 +19,25 @@ namespace Belnoto.Tests
     {
         private readonly Belnoto_Data data = new Belnoto_Data();
 
-        private static void Sign_In(Belnoto_Data machine, string user, string licence = null)
+        private static void Sign_In(Belnoto_Data machine, string user)
         {
-            string output = Belnoto_Data.Run("env", "HOME=" + machine.home + " python3 \"" + Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../stubs/sync_service/signin.py")) + "\" " + user + (licence != null ? " \"" + licence + "\"" : ""));
+            string output = Belnoto_Data.Run("env", "HOME=" + machine.home + " python3 \"" + Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../stubs/sync_service/signin.py")) + "\" " + user);
             Assert.StartsWith("signed in as " + user, output);
+        }
+
+        /// <summary>
+        /// Gives the account a sync licence, as a purchase would: only a test does this, in the
+        /// sync service stand-in's state file (tests/run.sh names it in SYNC_STATE).
+        /// </summary>
+        private static void Grant_Sync_Licence(string user)
+        {
+            string state_file = Environment.GetEnvironmentVariable("SYNC_STATE");
+            Newtonsoft.Json.Linq.JObject state = Newtonsoft.Json.Linq.JObject.Parse(File.ReadAllText(state_file));
+            foreach (Newtonsoft.Json.Linq.JToken account in state["accounts"].Children<Newtonsoft.Json.Linq.JProperty>().Select(p => p.Value).Where(a => (string)a["user_name"] == user))
+            {
+                account["licence"] = "yes but has never run sync";
+            }
+            File.WriteAllText(state_file, state.ToString());
         }
 
         private static void Same_Account(Belnoto_Data from, Belnoto_Data to)
@@ -36,6 +51,8 @@ namespace Belnoto.Tests
             machine.Write_Unicode("notes/1.txt", "buy milk");
             machine.Set("properties", "backcolor", "#FFF8A6", "notes/1.ini");
             machine.Write("text functions/sign.txt", "Kind regards");
+            machine.Write("labels.ini", "[labels]\r\n1-guid=g1\r\n1-path=Work\r\n1-parent=\r\n");
+            machine.Write("macros/login.kmcr", "{\"steps\":[1]}");
         }
 
         /// <summary>
@@ -83,6 +100,7 @@ namespace Belnoto.Tests
             UI.Run(() =>
             {
                 Sign_In(data, "ann");
+                Grant_Sync_Licence("ann");
                 Belnoto_Data_Of_A_Machine(data);
                 WelveTix.frmMain main = Start(machine =>
                 {
@@ -119,6 +137,7 @@ namespace Belnoto.Tests
             UI.Run(() =>
             {
                 Sign_In(data, "bea");
+                Grant_Sync_Licence("bea");
                 Belnoto_Data_Of_A_Machine(data);
                 Start(machine => Continue(machine, "laptop"));
             });
@@ -139,6 +158,8 @@ namespace Belnoto.Tests
                 Assert.Equal("buy milk", File.ReadAllText(second.work + "/notes/1.txt", Encoding.Unicode));
                 Assert.Equal("#FFF8A6", second.INI("properties", "backcolor", "notes/1.ini"));
                 Assert.Equal("Kind regards", second.Read("text functions/sign.txt"));
+                Assert.Equal(data.Read("labels.ini"), second.Read("labels.ini"));
+                Assert.Equal("{\"steps\":[1]}", second.Read("macros/login.kmcr"));
             });
         }
 
@@ -147,7 +168,7 @@ namespace Belnoto.Tests
         {
             UI.Run(() =>
             {
-                Sign_In(data, "cid", "no licence left");
+                Sign_In(data, "cid");
                 WelveTix.frmMain main = Start(machine => Continue(machine, "desk-9"));
                 Assert.Equal("You do not have a license available to run WelveTix on this machine.", UI.messages.Single());
                 Assert.False(File.Exists(data.work + "/welvetix_machine_id.txt"));
@@ -160,6 +181,7 @@ namespace Belnoto.Tests
             UI.Run(() =>
             {
                 Sign_In(data, "dan");
+                Grant_Sync_Licence("dan");
                 Belnoto_Data_Of_A_Machine(data);
                 Start(machine => Continue(machine, "tower"));
             });
@@ -176,23 +198,13 @@ namespace Belnoto.Tests
         }
 
         [Fact]
-        public void The_data_comes_back_as_it_was_uploaded_and_files_that_fail_are_counted()
+        public void Files_that_fail_to_read_are_counted_and_the_user_is_warned_at_intervals()
         {
             Belnoto_Data_Of_A_Machine(data);
-            data.Write("labels.ini", "[labels]\r\n1-guid=g1\r\n1-path=Work\r\n1-parent=\r\n");
-            data.Write("macros/login.kmcr", "{\"steps\":[1]}");
             Belnoto_Data.Run("ln", "-s /nonexistent \"" + data.work + "/text functions/gone.txt\"");
             List<Sync_Failure> failures = new List<Sync_Failure>();
 
-            string json = JsonConvert.SerializeObject(Backup_Data.Read(data.work, failures));
-            Belnoto_Data other = new Belnoto_Data();
-            JsonConvert.DeserializeObject<Backup_Data>(json).Write(other.work);
-
-            foreach (string file in new[] { "keywords.ini", "labels.ini", "options.ini", "notes/1.txt", "text functions/sign.txt", "macros/login.kmcr" })
-            {
-                Assert.Equal(File.ReadAllText(data.work + "/" + file), File.ReadAllText(other.work + "/" + file));
-            }
-            Assert.Equal("#FFF8A6", other.INI("properties", "backcolor", "notes/1.ini"));
+            Backup_Data.Read(data.work, failures);
             Assert.Equal(data.work + "\\text functions/gone.txt", failures.Single().file_path);
 
             for (int i = 1; i < 119; i++)

@@ -6,7 +6,8 @@ cd "$(dirname "$0")/.."
 dotnet build tests/Tests.csproj -nologo -v q
 bash stubs/setup_hosts.sh
 work=$(mktemp -d)
-python3 stubs/sync_service/server.py "$work/sync.json" & sync=$!
+export SYNC_STATE="$work/sync.json"
+python3 stubs/sync_service/server.py "$SYNC_STATE" & sync=$!
 python3 stubs/license_server/server.py & license=$!
 trap 'kill $sync $license 2>/dev/null; rm -rf "$work"' EXIT
 export HOME="$work/home" MONO_IOMAP=all

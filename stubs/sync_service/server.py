@@ -1,12 +1,15 @@
 #!/usr/bin/env python3
 """Stand-in for the WelveTix sync service at https://sync-service.example/login/sync/index.php.
 It keeps accounts with their sync licence, their machines and each machine's last upload in a
-JSON state file, and answers the POSTs WelveTix sends with "success..." or "error:...".
+JSON state file, read on each request, and answers the POSTs WelveTix sends with "success..." or
+"error:...". A new account has no sync licence (a purchase); nothing a user runs grants one: a
+test grants it by setting the account's "licence" to "yes but has never run sync" in the file.
 Run stubs/setup_hosts.sh first (host name and certificate). Usage: server.py STATE_FILE [ADDRESS]"""
 import http.server, json, os, secrets, ssl, sys, threading, time, urllib.parse
 
 CERT = "/var/lib/belnoto-stand-ins/server.pem"
 LICENSED = ("true", "yes but has never run sync")
+UNLICENSED = "no licence purchased"
 lock = threading.Lock()
 
 
@@ -29,7 +32,7 @@ def answer(state, form):
     if form.get("create_account") == "1":
         user_id = str(len(state["accounts"]) + 1)
         account = {"user_id": user_id, "user_name": form.get("user_name", ""), "session_key": "belnoto_session",
-                   "session_value": secrets.token_hex(16), "licence": form.get("licence") or LICENSED[1],
+                   "session_value": secrets.token_hex(16), "licence": UNLICENSED,
                    "machines": {}, "last_machine": ""}
         state["accounts"][user_id] = account
         return "success:" + json.dumps({k: account[k] for k in ("user_id", "user_name", "session_key", "session_value")})

@@ -1,15 +1,13 @@
 #!/usr/bin/env python3
 """Stand-in for signing in to WelveTix: creates an account on the sync service (stand-in) and
 writes the signed-in user where WelveTix reads it, Belnoto's data folder's welvetix_user.json.
-Usage: signin.py USER_NAME [LICENCE]   (LICENCE: "true", "yes but has never run sync" (the
-default) or any refusal text); the data folder is $HOME/.config/Belnoto5."""
+Usage: signin.py USER_NAME; the account has no sync licence; the data folder is
+$HOME/.config/Belnoto5."""
 import json, os, ssl, sys, urllib.parse, urllib.request
 
 URL = "https://sync-service.example/login/sync/index.php"
 
 fields = {"create_account": "1", "user_name": sys.argv[1]}
-if len(sys.argv) > 2:
-    fields["licence"] = sys.argv[2]
 context = ssl.create_default_context(cafile="/etc/ssl/certs/ca-certificates.crt")
 reply = urllib.request.urlopen(URL, urllib.parse.urlencode(fields).encode(), context=context).read().decode()
 if not reply.startswith("success:"):

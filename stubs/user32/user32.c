@@ -144,7 +144,10 @@ static int post(Display *d, Window hwnd, unsigned int msg, long wparam, long lpa
     event.xclient.data.l[2] = wparam;
     event.xclient.data.l[3] = lparam;
     if (!XSendEvent(d, top, False, NoEventMask, &event)) return 0;
-    XFlush(d);
+    /* A round trip, not a flush: the server must have taken the event before a caller such as
+     * postmessage exits; while another client (the window manager) grabs the server, the
+     * requests of a client that has closed its connection are dropped. */
+    XSync(d, False);
     return 1;
 }
 
