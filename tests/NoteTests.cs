@@ -58,6 +58,33 @@ namespace Belnoto.Tests
         }
 
         [Fact]
+        public void A_note_made_in_the_run_switches_to_a_long_note_and_back_with_its_text_and_look()
+        {
+            UI.Run(() =>
+            {
+                frmMain main = data.Start();
+                frmNote alpha = New_Note(main, "Alpha note");
+                New_Note(main, "Gamma note");
+                string ini = "notes/" + alpha.UniqueID + ".ini";
+                string backcolor = data.INI("properties", "backcolor", ini);
+                Rectangle sticky = alpha.Bounds;
+
+                Menu(alpha, "switchToLongNote");
+                UI.Pump(700);
+                Assert.Equal("Alpha note", alpha.txtNote.Text);
+                Assert.Equal(new Rectangle(sticky.Location, new Size(360, 260)), alpha.Bounds);
+                Assert.Equal(ColorTranslator.FromHtml("#2B2F36"), alpha.BackColor);
+
+                Menu(alpha, "switchToLongNote");
+                UI.Pump(700);
+                Assert.Equal("Alpha note", alpha.txtNote.Text);
+                Assert.Equal(sticky.Location, alpha.Location);
+                Assert.Equal("Alpha note", File.ReadAllText(data.work + "/notes/" + alpha.UniqueID + ".txt"));
+                Assert.Equal(backcolor, data.INI("properties", "backcolor", ini));
+            });
+        }
+
+        [Fact]
         public void Note_options_change_the_open_notes_colour_font_and_sound()
         {
             UI.Run(() =>

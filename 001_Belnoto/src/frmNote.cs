@@ -65,6 +65,14 @@ namespace Belnoto
         /// </summary>
         private void frmNote_Load(object sender, System.EventArgs e)
         {
+            // Switching between long and sticky mode changes ShowInTaskbar, which recreates the
+            // window and, under Mono, raises Load again: the note is loaded already, and stays
+            // where it is.
+            if (RecreatingHandle)
+            {
+                return;
+            }
+            StartPosition = System.Windows.Forms.FormStartPosition.Manual;
             string a = NotesDir + "\\" + UniqueID.ToString() + ".txt";
             string b = NotesDir + "\\" + UniqueID.ToString() + ".ini";
             string c = "";
