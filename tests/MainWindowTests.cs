@@ -375,6 +375,7 @@ namespace Belnoto.Tests
                 Belnoto_Data.Press(main.txtEntry, Keys.Return);
 
                 Assert.True(UI.Until(() => target.Text == "Hello from a text function"), target.Text);
+                Assert.Equal(new[] { "greet" }, Globals.History_List);
             });
         }
 

@@ -325,3 +325,30 @@ int SetForegroundWindow(Window hwnd)
     pthread_mutex_unlock(&lock);
     return !focus_error;
 }
+
+typedef struct { int left, top, right, bottom; } RECT;
+
+/* The window's place on the screen, from its own origin and size; 0 when it is gone. */
+int GetWindowRect(Window hwnd, RECT *rect)
+{
+    Window root, child;
+    int x, y, ok = 0, (*previous)(Display *, XErrorEvent *);
+    unsigned int width, height, border, depth;
+    pthread_mutex_lock(&lock);
+    if (open_display() && hwnd) {
+        focus_error = 0;
+        previous = XSetErrorHandler(on_focus_error);
+        if (XGetGeometry(display, hwnd, &root, &x, &y, &width, &height, &border, &depth)
+            && XTranslateCoordinates(display, hwnd, root, 0, 0, &x, &y, &child) && !focus_error) {
+            rect->left = x;
+            rect->top = y;
+            rect->right = x + (int)width;
+            rect->bottom = y + (int)height;
+            ok = 1;
+        }
+        XSync(display, False);
+        XSetErrorHandler(previous);
+    }
+    pthread_mutex_unlock(&lock);
+    return ok;
+}
