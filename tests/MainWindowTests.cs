@@ -400,6 +400,48 @@ namespace Belnoto.Tests
             });
         }
 
+        [Fact]
+        public void QuickTab_brings_windows_to_the_front_and_acts_on_the_one_that_had_the_keyboard()
+        {
+            UI.Run(() =>
+            {
+                data.Set("quicktab", "hotkey_plus_f1", "4");
+                data.Set("quicktab", "window_b", "Alpha");
+                frmMain main = data.Start();
+                Form alpha = new Form { Text = "Alpha notes" };
+                alpha.Show();
+                new Form { Text = "Beta list" }.Show();
+                UI.Pump(500);
+                Func<string> active = () => Belnoto_Data.Run("xdotool", "getactivewindow getwindowname").Trim();
+
+                foreach (string keys in new[] { "b b", "F1" })
+                {
+                    Belnoto_Data.X_Key("semicolon");
+                    Assert.True(UI.Until(() => main.Visible));
+                    UI.Pump(300);
+                    Belnoto_Data.X_Key(keys);
+                    Assert.True(UI.Until(() => !main.Visible));
+                }
+                Assert.True(UI.Until(() => alpha.WindowState == FormWindowState.Minimized));
+
+                Belnoto_Data.X_Key("semicolon");
+                Assert.True(UI.Until(() => main.Visible));
+                UI.Pump(300);
+                Belnoto_Data.X_Key("b e semicolon");
+                Assert.True(UI.Until(() => active() == "Beta list"));
+                Assert.False(main.Visible);
+            });
+        }
+
+        [Fact]
+        public void The_position_text_takes_pixels_percent_and_the_far_edges_and_keeps_what_it_leaves_out()
+        {
+            System.Drawing.Rectangle area = new System.Drawing.Rectangle(0, 20, 1000, 800), window = new System.Drawing.Rectangle(30, 40, 300, 200);
+            Assert.Equal(new System.Drawing.Rectangle(500, 20, 500, 400), frmMain.Window_Position("left=right,top=0,width=50%,height=50%", window, area));
+            Assert.Equal(new System.Drawing.Rectangle(10, 420, 300, 400), frmMain.Window_Position("left=10, top=bottom, height=50%", window, area));
+            Assert.Equal(window, frmMain.Window_Position("left=abc,size=3", window, area));
+        }
+
         /// <summary>
         /// Another window with a text box, which has the keyboard.
         /// </summary>

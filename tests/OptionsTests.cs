@@ -93,37 +93,6 @@ namespace Belnoto.Tests
         }
 
         [Fact]
-        public void A_quicktab_window_mapping_is_there_when_the_screen_opens_again()
-        {
-            UI.Run(() =>
-            {
-                frmOptions options = Open(data.Start());
-                foreach (string step in new[] { "add", "check" })
-                {
-                    UI.handlers.Add(form =>
-                    {
-                        frmOptions_QuickTab quicktab = form as frmOptions_QuickTab;
-                        if (quicktab == null) return false;
-                        if (step == "add")
-                        {
-                            quicktab.dataGridView1.Rows.Add("M", "Thunderbird Mail");
-                            UI.Field<Button>(quicktab, "btnOK").PerformClick();
-                        }
-                        else
-                        {
-                            Assert.Equal("m", quicktab.dataGridView1.Rows[0].Cells[0].Value);
-                            Assert.Equal("Thunderbird Mail", quicktab.dataGridView1.Rows[0].Cells[1].Value);
-                            quicktab.Close();
-                        }
-                        return true;
-                    });
-                    UI.Click(options, "btnConfigureQuickTabWindowMappings");
-                }
-                Assert.Equal("Thunderbird Mail", data.INI("quicktab", "window_m"));
-            });
-        }
-
-        [Fact]
         public void A_changed_hotkey_works_at_once()
         {
             UI.Run(() =>

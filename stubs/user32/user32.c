@@ -5,15 +5,20 @@
  * data.l holds {hwnd, msg, wParam, lParam}, sent to the form's top-level X window. */
 #include <X11/Xlib.h>
 #include <X11/Xutil.h>
+#include <X11/Xatom.h>
 #include <X11/keysym.h>
 #include <X11/extensions/XTest.h>
 #include <pthread.h>
 #include <stdint.h>
+#include <stdlib.h>
 #include <string.h>
 #include <unistd.h>
 #include <sys/select.h>
 
 #define WM_HOTKEY 0x0312
+#define WM_CLOSE 0x0010
+#define SW_MAXIMIZE 3
+#define SW_MINIMIZE 6
 #define MOD_ALT 1
 #define MOD_CONTROL 2
 #define MOD_SHIFT 4
@@ -113,12 +118,58 @@ static Window find_named(Display *d, Window w, const char *title)
     return found;
 }
 
+/* The top-level window that the window manager manages (it carries WM_STATE) holding the
+ * window; the window itself when none does. */
+static Window managed_window(Display *d, Window w)
+{
+    Atom state = XInternAtom(d, "WM_STATE", False), type = None;
+    Window root, parent, *children, at = w;
+    unsigned long items, after;
+    unsigned char *data;
+    unsigned int count;
+    int format;
+    for (;;) {
+        data = NULL;
+        if (XGetWindowProperty(d, at, state, 0, 0, False, AnyPropertyType, &type, &format, &items, &after, &data) == Success && data) XFree(data);
+        if (type != None) return at;
+        children = NULL;
+        if (!XQueryTree(d, at, &root, &parent, &children, &count)) return w;
+        if (children) XFree(children);
+        if (!parent || parent == root) return w;
+        at = parent;
+    }
+}
+
+/* A request about a window to the window manager, sent to the root window as EWMH asks. */
+static void wm_message(Display *d, Window w, const char *type, long l0, long l1, long l2, long l3)
+{
+    XEvent event;
+    memset(&event, 0, sizeof(event));
+    event.xclient.type = ClientMessage;
+    event.xclient.window = w;
+    event.xclient.message_type = XInternAtom(d, type, False);
+    event.xclient.format = 32;
+    event.xclient.data.l[0] = l0;
+    event.xclient.data.l[1] = l1;
+    event.xclient.data.l[2] = l2;
+    event.xclient.data.l[3] = l3;
+    XSendEvent(d, DefaultRootWindow(d), False, SubstructureRedirectMask | SubstructureNotifyMask, &event);
+}
+
 static int post(Display *d, Window hwnd, unsigned int msg, long wparam, long lparam)
 {
     Window root, parent, *children = NULL, form = hwnd, top = hwnd;
     unsigned int count;
     char *name = NULL;
     XEvent event;
+
+    /* WM_CLOSE reaches any program's window the way closing it does: through the window
+     * manager, which asks the program (WM_DELETE_WINDOW). */
+    if (msg == WM_CLOSE) {
+        wm_message(d, managed_window(d, hwnd), "_NET_CLOSE_WINDOW", CurrentTime, 1, 0, 0);
+        XSync(d, False);
+        return 1;
+    }
 
     /* A top-level window (it carries WM_NAME) stands for its form, which is its first child;
      * a form's own handle is posted to through its top-level parent. */
@@ -328,22 +379,39 @@ int SetForegroundWindow(Window hwnd)
 
 typedef struct { int left, top, right, bottom; } RECT;
 
-/* The window's place on the screen, from its own origin and size; 0 when it is gone. */
+/* The window manager's frame around a managed window: left, right, top, bottom. */
+static void frame_extents(Display *d, Window w, long extents[4])
+{
+    Atom type;
+    int format, i;
+    unsigned long items, after;
+    unsigned char *data = NULL;
+    for (i = 0; i < 4; i++) extents[i] = 0;
+    if (XGetWindowProperty(d, w, XInternAtom(d, "_NET_FRAME_EXTENTS", False), 0, 4, False, XA_CARDINAL, &type, &format, &items, &after, &data) == Success && data) {
+        for (i = 0; i < 4 && i < (int)items; i++) extents[i] = ((long *)data)[i];
+        XFree(data);
+    }
+}
+
+/* The window's place on the screen, frame included, as Windows gives it; 0 when it is gone. */
 int GetWindowRect(Window hwnd, RECT *rect)
 {
-    Window root, child;
+    Window root, child, w;
     int x, y, ok = 0, (*previous)(Display *, XErrorEvent *);
     unsigned int width, height, border, depth;
+    long extents[4];
     pthread_mutex_lock(&lock);
     if (open_display() && hwnd) {
         focus_error = 0;
         previous = XSetErrorHandler(on_focus_error);
-        if (XGetGeometry(display, hwnd, &root, &x, &y, &width, &height, &border, &depth)
-            && XTranslateCoordinates(display, hwnd, root, 0, 0, &x, &y, &child) && !focus_error) {
-            rect->left = x;
-            rect->top = y;
-            rect->right = x + (int)width;
-            rect->bottom = y + (int)height;
+        w = managed_window(display, hwnd);
+        if (XGetGeometry(display, w, &root, &x, &y, &width, &height, &border, &depth)
+            && XTranslateCoordinates(display, w, root, 0, 0, &x, &y, &child) && !focus_error) {
+            frame_extents(display, w, extents);
+            rect->left = x - (int)extents[0];
+            rect->top = y - (int)extents[2];
+            rect->right = x + (int)width + (int)extents[1];
+            rect->bottom = y + (int)height + (int)extents[3];
             ok = 1;
         }
         XSync(display, False);
@@ -351,4 +419,104 @@ int GetWindowRect(Window hwnd, RECT *rect)
     }
     pthread_mutex_unlock(&lock);
     return ok;
+}
+
+/* Moves and sizes the window, frame included, as Windows does. */
+int MoveWindow(Window hwnd, int x, int y, int width, int height, int repaint)
+{
+    Window w;
+    long extents[4];
+    int (*previous)(Display *, XErrorEvent *);
+    pthread_mutex_lock(&lock);
+    if (!open_display() || !hwnd) {
+        pthread_mutex_unlock(&lock);
+        return 0;
+    }
+    focus_error = 0;
+    previous = XSetErrorHandler(on_focus_error);
+    w = managed_window(display, hwnd);
+    frame_extents(display, w, extents);
+    width -= (int)(extents[0] + extents[1]);
+    height -= (int)(extents[2] + extents[3]);
+    XMoveResizeWindow(display, w, x, y, width > 1 ? width : 1, height > 1 ? height : 1);
+    XSync(display, False);
+    XSetErrorHandler(previous);
+    pthread_mutex_unlock(&lock);
+    return !focus_error;
+}
+
+/* SW_MINIMIZE and SW_MAXIMIZE, asked of the window manager. */
+int ShowWindow(Window hwnd, int command)
+{
+    Window w;
+    int (*previous)(Display *, XErrorEvent *);
+    pthread_mutex_lock(&lock);
+    if (!open_display() || !hwnd) {
+        pthread_mutex_unlock(&lock);
+        return 0;
+    }
+    focus_error = 0;
+    previous = XSetErrorHandler(on_focus_error);
+    w = managed_window(display, hwnd);
+    if (command == SW_MINIMIZE)
+        XIconifyWindow(display, w, DefaultScreen(display));
+    else if (command == SW_MAXIMIZE)
+        wm_message(display, w, "_NET_WM_STATE", 1, XInternAtom(display, "_NET_WM_STATE_MAXIMIZED_VERT", False), XInternAtom(display, "_NET_WM_STATE_MAXIMIZED_HORZ", False), 1);
+    XSync(display, False);
+    XSetErrorHandler(previous);
+    pthread_mutex_unlock(&lock);
+    return !focus_error;
+}
+
+typedef int (*enum_windows_proc)(Window hwnd, long lparam);
+
+/* The window manager's windows, the topmost first, until the callback returns 0. */
+int EnumWindows(enum_windows_proc callback, long lparam)
+{
+    Atom type;
+    int format;
+    unsigned long items = 0, after, i;
+    unsigned char *data = NULL;
+    Window *windows = NULL;
+    pthread_mutex_lock(&lock);
+    if (open_display() && XGetWindowProperty(display, DefaultRootWindow(display), XInternAtom(display, "_NET_CLIENT_LIST_STACKING", False), 0, 4096, False, XA_WINDOW, &type, &format, &items, &after, &data) == Success && data) {
+        windows = malloc(items * sizeof(Window));
+        for (i = 0; i < items; i++) windows[i] = ((Window *)data)[i];
+        XFree(data);
+    }
+    pthread_mutex_unlock(&lock);
+    /* The callback calls back into this library, so the lock is not held. */
+    for (i = items; windows && i > 0; i--)
+        if (!callback(windows[i - 1], lparam)) break;
+    free(windows);
+    return 1;
+}
+
+/* The window's title (UTF-8), cut to fit; its length. */
+int GetWindowText(Window hwnd, char *text, int max)
+{
+    Atom type;
+    int format, length = 0, (*previous)(Display *, XErrorEvent *);
+    unsigned long items, after;
+    unsigned char *data = NULL;
+    char *name = NULL;
+    if (max < 1) return 0;
+    text[0] = 0;
+    pthread_mutex_lock(&lock);
+    if (open_display() && hwnd) {
+        previous = XSetErrorHandler(on_focus_error);
+        if (XGetWindowProperty(display, hwnd, XInternAtom(display, "_NET_WM_NAME", False), 0, 1024, False, XInternAtom(display, "UTF8_STRING", False), &type, &format, &items, &after, &data) == Success && data) {
+            strncpy(text, (char *)data, max - 1);
+            XFree(data);
+        } else if (XFetchName(display, hwnd, &name) && name) {
+            strncpy(text, name, max - 1);
+            XFree(name);
+        }
+        text[max - 1] = 0;
+        length = (int)strlen(text);
+        XSync(display, False);
+        XSetErrorHandler(previous);
+    }
+    pthread_mutex_unlock(&lock);
+    return length;
 }
