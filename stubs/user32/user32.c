@@ -338,6 +338,32 @@ void keybd_event(unsigned char vk, unsigned char scan, unsigned int flags, unsig
 static int focus_error;
 static int on_focus_error(Display *d, XErrorEvent *e) { focus_error = 1; return 0; }
 
+/* Takes the lock and catches X errors (a window can go at any time) for a call on a window;
+ * 0, with the lock let go, when there is no display or no window. */
+static int begin_window_call(Window hwnd, XErrorHandler *previous)
+{
+    pthread_mutex_lock(&lock);
+    if (!open_display() || !hwnd) {
+        pthread_mutex_unlock(&lock);
+        return 0;
+    }
+    focus_error = 0;
+    *previous = XSetErrorHandler(on_focus_error);
+    return 1;
+}
+
+/* Waits until the server has done the call's requests and lets go of the lock; 1 when none
+ * of them failed. */
+static int end_window_call(XErrorHandler previous)
+{
+    int ok;
+    XSync(display, False);
+    XSetErrorHandler(previous);
+    ok = !focus_error;
+    pthread_mutex_unlock(&lock);
+    return ok;
+}
+
 /* The window that has the keyboard; 0 when none does. */
 Window GetForegroundWindow(void)
 {
@@ -355,14 +381,8 @@ int SetForegroundWindow(Window hwnd)
 {
     Window root, parent, *children = NULL, top = hwnd;
     unsigned int count;
-    int (*previous)(Display *, XErrorEvent *);
-    pthread_mutex_lock(&lock);
-    if (!open_display() || !hwnd) {
-        pthread_mutex_unlock(&lock);
-        return 0;
-    }
-    focus_error = 0;
-    previous = XSetErrorHandler(on_focus_error);
+    XErrorHandler previous;
+    if (!begin_window_call(hwnd, &previous)) return 0;
     while (XQueryTree(display, top, &root, &parent, &children, &count) && parent != root) {
         if (children) XFree(children);
         children = NULL;
@@ -371,10 +391,7 @@ int SetForegroundWindow(Window hwnd)
     if (children) XFree(children);
     XRaiseWindow(display, top);
     XSetInputFocus(display, hwnd, RevertToParent, CurrentTime);
-    XSync(display, False);
-    XSetErrorHandler(previous);
-    pthread_mutex_unlock(&lock);
-    return !focus_error;
+    return end_window_call(previous);
 }
 
 typedef struct { int left, top, right, bottom; } RECT;
@@ -397,27 +414,22 @@ static void frame_extents(Display *d, Window w, long extents[4])
 int GetWindowRect(Window hwnd, RECT *rect)
 {
     Window root, child, w;
-    int x, y, ok = 0, (*previous)(Display *, XErrorEvent *);
+    int x, y, ok = 0;
     unsigned int width, height, border, depth;
     long extents[4];
-    pthread_mutex_lock(&lock);
-    if (open_display() && hwnd) {
-        focus_error = 0;
-        previous = XSetErrorHandler(on_focus_error);
-        w = managed_window(display, hwnd);
-        if (XGetGeometry(display, w, &root, &x, &y, &width, &height, &border, &depth)
-            && XTranslateCoordinates(display, w, root, 0, 0, &x, &y, &child) && !focus_error) {
-            frame_extents(display, w, extents);
-            rect->left = x - (int)extents[0];
-            rect->top = y - (int)extents[2];
-            rect->right = x + (int)width + (int)extents[1];
-            rect->bottom = y + (int)height + (int)extents[3];
-            ok = 1;
-        }
-        XSync(display, False);
-        XSetErrorHandler(previous);
+    XErrorHandler previous;
+    if (!begin_window_call(hwnd, &previous)) return 0;
+    w = managed_window(display, hwnd);
+    if (XGetGeometry(display, w, &root, &x, &y, &width, &height, &border, &depth)
+        && XTranslateCoordinates(display, w, root, 0, 0, &x, &y, &child) && !focus_error) {
+        frame_extents(display, w, extents);
+        rect->left = x - (int)extents[0];
+        rect->top = y - (int)extents[2];
+        rect->right = x + (int)width + (int)extents[1];
+        rect->bottom = y + (int)height + (int)extents[3];
+        ok = 1;
     }
-    pthread_mutex_unlock(&lock);
+    end_window_call(previous);
     return ok;
 }
 
@@ -426,46 +438,28 @@ int MoveWindow(Window hwnd, int x, int y, int width, int height, int repaint)
 {
     Window w;
     long extents[4];
-    int (*previous)(Display *, XErrorEvent *);
-    pthread_mutex_lock(&lock);
-    if (!open_display() || !hwnd) {
-        pthread_mutex_unlock(&lock);
-        return 0;
-    }
-    focus_error = 0;
-    previous = XSetErrorHandler(on_focus_error);
+    XErrorHandler previous;
+    if (!begin_window_call(hwnd, &previous)) return 0;
     w = managed_window(display, hwnd);
     frame_extents(display, w, extents);
     width -= (int)(extents[0] + extents[1]);
     height -= (int)(extents[2] + extents[3]);
     XMoveResizeWindow(display, w, x, y, width > 1 ? width : 1, height > 1 ? height : 1);
-    XSync(display, False);
-    XSetErrorHandler(previous);
-    pthread_mutex_unlock(&lock);
-    return !focus_error;
+    return end_window_call(previous);
 }
 
 /* SW_MINIMIZE and SW_MAXIMIZE, asked of the window manager. */
 int ShowWindow(Window hwnd, int command)
 {
     Window w;
-    int (*previous)(Display *, XErrorEvent *);
-    pthread_mutex_lock(&lock);
-    if (!open_display() || !hwnd) {
-        pthread_mutex_unlock(&lock);
-        return 0;
-    }
-    focus_error = 0;
-    previous = XSetErrorHandler(on_focus_error);
+    XErrorHandler previous;
+    if (!begin_window_call(hwnd, &previous)) return 0;
     w = managed_window(display, hwnd);
     if (command == SW_MINIMIZE)
         XIconifyWindow(display, w, DefaultScreen(display));
     else if (command == SW_MAXIMIZE)
         wm_message(display, w, "_NET_WM_STATE", 1, XInternAtom(display, "_NET_WM_STATE_MAXIMIZED_VERT", False), XInternAtom(display, "_NET_WM_STATE_MAXIMIZED_HORZ", False), 1);
-    XSync(display, False);
-    XSetErrorHandler(previous);
-    pthread_mutex_unlock(&lock);
-    return !focus_error;
+    return end_window_call(previous);
 }
 
 typedef int (*enum_windows_proc)(Window hwnd, long lparam);
@@ -496,27 +490,22 @@ int EnumWindows(enum_windows_proc callback, long lparam)
 int GetWindowText(Window hwnd, char *text, int max)
 {
     Atom type;
-    int format, length = 0, (*previous)(Display *, XErrorEvent *);
+    int format;
     unsigned long items, after;
     unsigned char *data = NULL;
     char *name = NULL;
+    XErrorHandler previous;
     if (max < 1) return 0;
     text[0] = 0;
-    pthread_mutex_lock(&lock);
-    if (open_display() && hwnd) {
-        previous = XSetErrorHandler(on_focus_error);
-        if (XGetWindowProperty(display, hwnd, XInternAtom(display, "_NET_WM_NAME", False), 0, 1024, False, XInternAtom(display, "UTF8_STRING", False), &type, &format, &items, &after, &data) == Success && data) {
-            strncpy(text, (char *)data, max - 1);
-            XFree(data);
-        } else if (XFetchName(display, hwnd, &name) && name) {
-            strncpy(text, name, max - 1);
-            XFree(name);
-        }
-        text[max - 1] = 0;
-        length = (int)strlen(text);
-        XSync(display, False);
-        XSetErrorHandler(previous);
+    if (!begin_window_call(hwnd, &previous)) return 0;
+    if (XGetWindowProperty(display, hwnd, XInternAtom(display, "_NET_WM_NAME", False), 0, 1024, False, XInternAtom(display, "UTF8_STRING", False), &type, &format, &items, &after, &data) == Success && data) {
+        strncpy(text, (char *)data, max - 1);
+        XFree(data);
+    } else if (XFetchName(display, hwnd, &name) && name) {
+        strncpy(text, name, max - 1);
+        XFree(name);
     }
-    pthread_mutex_unlock(&lock);
-    return length;
+    text[max - 1] = 0;
+    end_window_call(previous);
+    return (int)strlen(text);
 }
