@@ -169,6 +169,10 @@ namespace Belnoto.Tests
                 Assert.Equal(1, UI.Field<DataGridView>(form, "dataGridView1").CurrentRow.Index);
                 Keys_In(form, Keys.Tab);
                 Assert.Equal(0, UI.Field<DataGridView>(form, "dataGridView1").CurrentRow.Index);
+                // A filter that leaves no row: Tab has no row to move to.
+                UI.Field<TextBox>(form, "txtEntry").Text = "zzz";
+                Keys_In(form, Keys.Tab);
+                Assert.Null(UI.Field<DataGridView>(form, "dataGridView1").CurrentRow);
 
                 UI.Call(form, "moreOptionsToolStripMenuItem_Click", null, EventArgs.Empty);
                 frmOptions options = Application.OpenForms.OfType<frmOptions>().Single();

@@ -297,7 +297,7 @@ namespace Belnoto.Tests
                 Directory.CreateDirectory(data.work + "/docs");
                 File.WriteAllText(data.work + "/docs/plan.txt", "");
                 data.Keywords("plan", data.work + "/docs/plan.txt", "", "planets", "https://planets.example", "");
-                data.Write_Unicode("autocomplete.txt", "plane tickets|");
+                data.Write_Unicode("autocomplete.txt", "plane tickets|cheap plane tickets|");
                 frmMain main = data.Start();
                 frmPopup popup = main.popup;
 
@@ -325,10 +325,11 @@ namespace Belnoto.Tests
                 Assert.Equal("", data.INI("keywords", "2-name", "keywords.ini"));
 
                 Belnoto_Data.Type(main, "plane");
-                Assert.Equal("previous entry", Matches(main).Single().row_type);
+                Assert.Equal(new[] { "plane tickets", "cheap plane tickets" }, Matches(main).Select(m => m.row_name));
+                Assert.Equal("previous entry", Matches(main)[0].row_type);
                 UI.Call(popup, "removeToolStripMenuItem_Click", null, EventArgs.Empty);
-                Assert.Empty(Globals.autocomplete_list);
-                Assert.Equal("", File.ReadAllText(data.work + "/autocomplete.txt", Encoding.Unicode));
+                Assert.Equal(new[] { "cheap plane tickets" }, Globals.autocomplete_list);
+                Assert.Equal("cheap plane tickets|", File.ReadAllText(data.work + "/autocomplete.txt", Encoding.Unicode));
             });
         }
 

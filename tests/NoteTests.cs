@@ -40,20 +40,38 @@ namespace Belnoto.Tests
         public void A_new_note_is_saved_and_shown_again_after_a_restart()
         {
             int id = 0;
+            string text = "see http://a.example http://b.example\nlater";
             UI.Run(() =>
             {
                 frmNote note = New_Note(data.Start(), "hello");
                 id = note.UniqueID;
-                note.txtNote.Text = "hello again";
-                UI.Until(() => File.ReadAllText(data.work + "/notes/" + id + ".txt") == "hello again");
+                note.txtNote.Text = text;
+                UI.Until(() => File.ReadAllText(data.work + "/notes/" + id + ".txt") == text);
             });
             UI.Run(() =>
             {
                 data.Start();
                 frmNote note = Globals.notes_open_notes().Single();
                 Assert.Equal(id, note.UniqueID);
-                Assert.Equal("hello again", note.lblNote.Text);
+                Assert.Equal(text, note.lblNote.Text);
                 Assert.True(note.Visible);
+                // Each address is a link of its own, up to the space or the end of its line.
+                Assert.Equal(new[] { "http://a.example", "http://b.example" }, note.lblNote.Links.Cast<LinkLabel.Link>().Select(l => (string)l.LinkData));
+            });
+            // A note file that cannot be read at start is left as it is, not saved over empty.
+            UI.Run(() =>
+            {
+                using (new FileStream(data.work + "/notes/" + id + ".txt", FileMode.Open, FileAccess.Read, FileShare.None))
+                {
+                    data.Start();
+                }
+                foreach (frmNote note in Globals.notes_open_notes())
+                {
+                    note.Width += 10;
+                }
+                UI.Pump(1000);
+                Assert.StartsWith("Belnoto Desktop could not read the note ", UI.messages.Single());
+                Assert.Equal(text, File.ReadAllText(data.work + "/notes/" + id + ".txt"));
             });
         }
 
@@ -69,6 +87,7 @@ namespace Belnoto.Tests
                 string backcolor = data.INI("properties", "backcolor", ini);
                 Rectangle sticky = alpha.Bounds;
 
+                int editor_top = alpha.txtNote.Top;
                 Menu(alpha, "switchToLongNote");
                 UI.Pump(700);
                 Assert.Equal("Alpha note", alpha.txtNote.Text);
@@ -81,6 +100,16 @@ namespace Belnoto.Tests
                 Assert.Equal(sticky.Location, alpha.Location);
                 Assert.Equal("Alpha note", File.ReadAllText(data.work + "/notes/" + alpha.UniqueID + ".txt"));
                 Assert.Equal(backcolor, data.INI("properties", "backcolor", ini));
+                Assert.Equal(editor_top, alpha.txtNote.Top);
+
+                // Ctrl+L switches too, and the menu then switches back.
+                UI.Call(alpha, "txtNote_KeyDown", alpha.txtNote, new KeyEventArgs(Keys.Control | Keys.L));
+                UI.Pump(700);
+                Assert.True(alpha.long_note);
+                Menu(alpha, "switchToLongNote");
+                UI.Pump(700);
+                Assert.False(alpha.long_note);
+                Assert.Equal(editor_top, alpha.txtNote.Top);
             });
         }
 
@@ -110,6 +139,8 @@ namespace Belnoto.Tests
                 Assert.True(reopened.lblNote.Font.Bold && reopened.lblNote.Font.Italic);
                 Assert.Equal(14, reopened.lblNote.Font.SizeInPoints);
                 Assert.Equal(Color.DarkRed.ToArgb(), reopened.lblNote.ForeColor.ToArgb());
+                UI.Call(reopened, "SaveNote", false);
+                Assert.Equal(reopened.txtNote.Font.Name, data.INI("properties", "font", ini));
             });
         }
 

@@ -68,6 +68,23 @@ namespace Belnoto.Tests
                 Belnoto_Data.Type(main, "mail");
                 Belnoto_Data.Press(main.txtEntry, Keys.Return);
                 Assert.Equal("--window=https://mail.example#top", Belnoto_Data.Ran(browser));
+
+                // A portable copy (settings beside the exe) loads the custom browser and keeps it.
+                string install = Globals.InstallDir;
+                Globals.InstallDir = UI.New_Folder();
+                try
+                {
+                    Directory.CreateDirectory(Globals.InstallDir + "/default settings");
+                    File.WriteAllText(Globals.InstallDir + "/default settings/options.ini", "[Extract]\r\nExtract_Not_Install=1\r\n");
+                    options = Open(main);
+                    Assert.False(options.chkDefaultWebBrowser.Checked);
+                    Close(options);
+                }
+                finally
+                {
+                    Globals.InstallDir = install;
+                }
+                Assert.Equal("0", data.INI("options", "default_browser"));
             });
         }
 
@@ -162,6 +179,8 @@ namespace Belnoto.Tests
                     form.DialogResult = DialogResult.OK;
                     return true;
                 });
+                // With no search folder yet, its check boxes have nothing to change.
+                Control<CheckBox>(options, "chkSearchTopLevelFolders").Checked = false;
                 UI.Click(options, "btnSearchAddFolder");
                 Control<CheckBox>(options, "chkSearchSubfolders").Checked = false;
                 Control<CheckedListBox>(options, "lstAutoIndex").SetItemChecked(1, false);
@@ -191,6 +210,10 @@ namespace Belnoto.Tests
                 UI.answers.Enqueue(DialogResult.Yes);
                 UI.Click(options, "btnRemoveSkin");
                 Assert.False(Directory.Exists(data.work + "/skins/Belnoto Slate"));
+                // No skin is selected now: the buttons do nothing.
+                UI.Click(options, "btnRemoveSkin");
+                UI.Click(options, "btnMakeDefaultSkin");
+                Assert.Equal("Old Skin", data.INI("options", "skin"));
                 Close(options);
                 Assert.Equal("", Run_Key().GetValue("Belnoto5", "").ToString());
             });

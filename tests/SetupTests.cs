@@ -124,19 +124,19 @@ namespace Belnoto.Tests
         }
 
         [Fact]
-        public void A_Belnoto_4_folder_without_skins_ends_setup_with_the_message()
+        public void A_Belnoto_4_folder_without_skins_is_upgraded_too()
         {
             UI.Run(() =>
             {
                 Directory.CreateDirectory(config + "/Belnoto4");
-                File.WriteAllText(config + "/Belnoto4/keywords.ini", "[keywords]\r\n");
+                File.WriteAllText(config + "/Belnoto4/keywords.ini", "[keywords]\r\n1-name=mail\r\n");
 
                 Choose_Hotkey(0, Keys.OemSemicolon);
 
-                Assert.True(UI.Until(() => UI.messages.Count > 0));
-                Assert.StartsWith("Could not copy data from the " + config + "\\Belnoto4", UI.messages[0]);
-                Assert.True(SetupGlobals.closing_program);
-                Assert.False(File.Exists(install + "/started"));
+                Assert.Empty(UI.messages);
+                Assert.False(SetupGlobals.closing_program);
+                Assert.Equal("mail", Globals.ReadINI("keywords", "1-name", config + "/Belnoto5/keywords.ini"));
+                Assert.True(File.Exists(config + "/Belnoto5/skins/Belnoto Slate/skin.ini"));
             });
         }
 

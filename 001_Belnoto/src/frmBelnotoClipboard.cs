@@ -281,13 +281,14 @@ namespace Belnoto
             {
                 if (useTabKeyToToggleRowsToolStripMenuItem.Checked)
                 {
-                    int current_index = dataGridView1.CurrentRow.Index;
+                    // With no current row (a filter that matches nothing), Tab moves nothing.
+                    int current_index = (dataGridView1.CurrentRow == null) ? -1 : dataGridView1.CurrentRow.Index;
                     int row_count = dataGridView1.RowCount;
                     if (current_index >= 0 && current_index < row_count - 1)
                     {
                         dataGridView1.CurrentCell = dataGridView1.Rows[current_index + 1].Cells[0];
                     }
-                    else if (current_index == row_count - 1)
+                    else if (current_index >= 0 && current_index == row_count - 1)
                     {
                         dataGridView1.CurrentCell = dataGridView1.Rows[0].Cells[0];
                     }
@@ -375,8 +376,17 @@ namespace Belnoto
             int real_array_index = int.Parse(dataGridView1.Rows[real_index].Tag.ToString());
 
             string the_text = frmMain_instance.belnoto_clipboard[real_array_index].clipboard_text;
-            Clipboard.Clear();
-            Clipboard.SetText(the_text);
+            try
+            {
+                // Another process may hold the clipboard: tried 10 times, 100 ms apart, as the
+                // insert does.
+                Clipboard.Clear();
+                Clipboard.SetDataObject(the_text, true, 10, 100);
+            }
+            catch (Exception ee)
+            {
+                MessageBox.Show("Belnoto Desktop was unable to copy the text to the clipboard. " + ee.Message, "Belnoto Desktop");
+            }
 
             this.Close();
         }

@@ -232,7 +232,7 @@ namespace Belnoto
             // Insert letter commands into autocomplete list
             foreach (Letter_Command letter_command in Globals.Letter_Commands) {
                 // Typing anything that contains "letter" lists every letter command.
-                if (matching_text == "" || matching_text.IndexOf("letter") != -1) {
+                if (matching_text == "" || matching_text_lower.IndexOf("letter") != -1) {
                     row = new string[] { letter_command.name, "letter command", letter_command.path, letter_command.url };
                     dataGridView1.Rows.Add(row);
                     continue;
@@ -405,6 +405,9 @@ namespace Belnoto
             catch (Exception e2) {
                 MessageBox.Show("Could not save Belnoto Export file, " + saveFileDialog.FileName + ". " + e2.Message, "Belnoto Desktop");
                 return;
+            }
+            finally {
+                saveFileDialog.Dispose();
             }
             // The form also closes when the save dialog is cancelled. It stays open only when
             // writing fails.

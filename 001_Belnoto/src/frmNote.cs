@@ -83,8 +83,13 @@ namespace Belnoto
                 {
                     c = System.IO.File.ReadAllText(a);
                 }
-                catch
+                catch (System.Exception ex)
                 {
+                    // An unreadable note is closed once shown, so no save writes its empty editor
+                    // over the file.
+                    System.Windows.Forms.MessageBox.Show("Belnoto Desktop could not read the note " + a + ". " + ex.Message, "Belnoto Desktop");
+                    BeginInvoke(new System.Action(Close));
+                    return;
                 }
 
                 txtNote.Text = c;
@@ -117,8 +122,13 @@ namespace Belnoto
                 {
                     c = System.IO.File.ReadAllText(a);
                 }
-                catch
+                catch (System.Exception ex)
                 {
+                    // An unreadable note is closed once shown, so no save writes its empty editor
+                    // over the file.
+                    System.Windows.Forms.MessageBox.Show("Belnoto Desktop could not read the note " + a + ". " + ex.Message, "Belnoto Desktop");
+                    BeginInvoke(new System.Action(Close));
+                    return;
                 }
                 txtNote.Text = c;
                 lblNote.Text = c;
@@ -170,8 +180,8 @@ namespace Belnoto
 
         /// <summary>
         /// Builds the clickable link ranges in lblNote. Each link starts at an "http" and ends at
-        /// the first newline after it, or else the first space, or else the next "http", or else
-        /// the end of the text. At most 50 links are added.
+        /// the nearest newline, space or next "http" after it, or else at the end of the text. At
+        /// most 50 links are added.
         /// </summary>
         private void FormatLabelLinks()
         {
@@ -189,13 +199,13 @@ namespace Belnoto
                     if (e == -1)
                         break;
 
-                    int m = a.IndexOf("\n", e + 1);
-                    if (m == -1)
-                        m = a.IndexOf(" ", e + 1);
-                    if (m == -1)
-                        m = a.IndexOf("http", e + 1);
-                    if (m == -1)
-                        m = a.Length;
+                    int m = a.Length;
+                    foreach (string end in new string[] { "\n", " ", "http" })
+                    {
+                        int found = a.IndexOf(end, e + 1);
+                        if (found != -1 && found < m)
+                            m = found;
+                    }
 
                     string s = lblNote.Text.Substring(e, m - e);
                     string x = s.Substring(s.Length - 1);
@@ -256,10 +266,10 @@ namespace Belnoto
                 base.WndProc(ref m);
                 if ((int)(System.IntPtr)m.Result == 1)
                 {
-                    // LParam holds the cursor position in screen coordinates. It is converted to
-                    // client coordinates so it can be compared with the 10-pixel border bands
-                    // below.
-                    System.Drawing.Point b = this.PointToClient(new System.Drawing.Point(m.LParam.ToInt32()));
+                    // LParam holds the cursor position in screen coordinates, in its low 32 bits
+                    // (a 64-bit value is not sign-extended). It is converted to client coordinates
+                    // so it can be compared with the 10-pixel border bands below.
+                    System.Drawing.Point b = this.PointToClient(new System.Drawing.Point(unchecked((int)m.LParam.ToInt64())));
 
                     // Top band: 13 is HTTOPLEFT, 12 is HTTOP and 14 is HTTOPRIGHT. For example, a
                     // 202-wide note treats X from 11 to 191 as the plain top edge.
@@ -439,8 +449,8 @@ namespace Belnoto
             catch (System.Exception c)
             {
                 // On failure the timer keeps running at 500 ms. save_attempts climbs from 0 to 6
-                // over six failed tries. The seventh failure shows the message and resets the
-                // count to 0, which stops the timer on that tick.
+                // over six failed tries. The seventh failure stops the timer, then shows the
+                // message and resets the count to 0.
                 if (save_attempts <= 5)
                 {
                     tmrSaveNote.Interval = 500;
@@ -449,6 +459,7 @@ namespace Belnoto
                 else
                 {
                     save_attempts = 0;
+                    tmrSaveNote.Enabled = false;
                     System.Windows.Forms.MessageBox.Show((System.Windows.Forms.IWin32Window)this, "Belnoto Desktop could not write to the " + NotesDir + " directory to save the text of this note. " + c.Message, "Belnoto Desktop");
                 }
             }
@@ -472,26 +483,20 @@ namespace Belnoto
         /// </summary>
         private void GenerateNoteProperties(string file_path)
         {
-            System.Drawing.FontConverter be = new System.Drawing.FontConverter();
-            string a = be.ConvertToString(txtNote.Font);
+            // Only the font's name: its size and styles are stored under their own keys.
+            string a = txtNote.Font.Name;
             string b = System.Drawing.ColorTranslator.ToHtml(txtNote.ForeColor);
-            // FontConverter gives a string such as "Arial, 9.75pt". The part after the last comma
-            // is cut off, leaving "Arial", because the size is stored under its own key.
-            int c = a.LastIndexOf(",");
-            if (c > 0)
-            {
-                a = a.Substring(0, c);
-            }
             Globals.WriteINI("properties", "top", this.Top.ToString(), file_path);
             Globals.WriteINI("properties", "left", this.Left.ToString(), file_path);
-            Globals.WriteINI("properties", "width", this.Width.ToString(), file_path);
-            Globals.WriteINI("properties", "height", this.Height.ToString(), file_path);
             Globals.WriteINI("properties", "backcolor", note_html, file_path);
             Globals.WriteINI("properties", "image", note_image, file_path);
-            // Text colour and font are stored only in sticky mode. In long-note mode the controls
-            // carry the skin's colours and font, and those must not replace the note's own look.
+            // Size, text colour and font are stored only in sticky mode. In long-note mode the
+            // window and controls carry the skin's size, colours and font, and those must not
+            // replace the note's own look.
             if (!long_note)
             {
+                Globals.WriteINI("properties", "width", this.Width.ToString(), file_path);
+                Globals.WriteINI("properties", "height", this.Height.ToString(), file_path);
                 Globals.WriteINI("properties", "textcolor", b, file_path);
                 Globals.WriteINI("properties", "font", a, file_path);
                 Globals.WriteINI("properties", "size", txtNote.Font.SizeInPoints.ToString(), file_path);
@@ -562,7 +567,10 @@ namespace Belnoto
 
             try
             {
+                // The image it replaces (switching back from a long note) is released.
+                System.Drawing.Image replaced = pictureBox1.Image;
                 pictureBox1.Image = System.Drawing.Image.FromFile(Globals.WorkPath + "\\notes\\themes\\" + Globals.note_theme + "\\" + note_image);
+                replaced?.Dispose();
             }
             catch
             {
@@ -1063,8 +1071,8 @@ namespace Belnoto
             lblTop.ForeColor = System.Drawing.Color.Gray;
             lblTop.Text = "";
             lblTop.Height = 17;
-            txtNote.Top = txtNote.Top - 17;
-            txtNote.Height = Height + 25;
+            txtNote.Top = txtNote.Top - 11;
+            txtNote.Height = Height - 12;
             lblTop.Visible = true;
             lblTop.BackColor = txtNote.BackColor;
             txtNote.ScrollBars = System.Windows.Forms.ScrollBars.None;
@@ -1084,7 +1092,7 @@ namespace Belnoto
         }
 
         /// <summary>
-        /// F11 toggles on-top, and Ctrl+L toggles the note mode without changing the menu text.
+        /// F11 toggles on-top, and Ctrl+L toggles the note mode and the menu text with it.
         /// </summary>
         private void txtNote_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
         {
@@ -1105,11 +1113,13 @@ namespace Belnoto
                 {
                     Switch_To_Sticky_Note();
                     long_note = false;
+                    switchToLongNoteToolStripMenuItem.Text = "Switch to long note";
                 }
                 else
                 {
                     Switch_To_Long_Note();
                     long_note = true;
+                    switchToLongNoteToolStripMenuItem.Text = "Switch to sticky note";
                 }
             }
             // Ctrl+A selects all the text. The key press is suppressed so it does not also reach

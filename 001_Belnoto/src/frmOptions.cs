@@ -60,9 +60,10 @@ namespace Belnoto
                 try
                 {
                     // The Run key is opened writable. If the key is missing, OpenSubKey returns
-                    // null, and the exception lands in the catch below. The browser and explorer
-                    // settings in this try then keep their designer defaults (checked).
-                    string belnoto5 = (string)Registry.CurrentUser.OpenSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Run", true).GetValue("Belnoto5", "");
+                    // null, and the exception lands in the catch below.
+                    RegistryKey run_key = Registry.CurrentUser.OpenSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Run", true);
+                    string belnoto5 = (string)run_key.GetValue("Belnoto5", "");
+                    run_key.Close();
 
                     // Any non-empty Belnoto5 value counts as enabled. Its path is not compared
                     // with the current executable.
@@ -74,30 +75,6 @@ namespace Belnoto
                     {
                         chkLoadAtStartup.Checked = false;
                     }
-
-                    // Use default browser setting
-                    if (Globals.ReadIntFromINI("options", "default_browser", Globals.OptionsINI, 1) == 1)
-                    {
-                        chkDefaultWebBrowser.Checked = true;
-                    }
-                    else
-                    {
-                        chkDefaultWebBrowser.Checked = false;
-                        // The "edit settings" link is shown only when a custom program is in use,
-                        // so it can be reopened without toggling the box.
-                        edit_settings_1.Visible = true;
-                    }
-
-                    // Use Windows Explorer setting
-                    if (Globals.ReadIntFromINI("options", "windows_explorer", Globals.OptionsINI, 1) == 1)
-                    {
-                        chkWindowsExplorer.Checked = true;
-                    }
-                    else
-                    {
-                        chkWindowsExplorer.Checked = false;
-                        edit_settings_2.Visible = true;
-                    }
                 }
                 catch
                 {
@@ -108,6 +85,30 @@ namespace Belnoto
             {
                 chkLoadAtStartup.Checked = false;
                 chkLoadAtStartup.Enabled = false;
+            }
+
+            // Use default browser setting
+            if (Globals.ReadIntFromINI("options", "default_browser", Globals.OptionsINI, 1) == 1)
+            {
+                chkDefaultWebBrowser.Checked = true;
+            }
+            else
+            {
+                chkDefaultWebBrowser.Checked = false;
+                // The "edit settings" link is shown only when a custom program is in use,
+                // so it can be reopened without toggling the box.
+                edit_settings_1.Visible = true;
+            }
+
+            // Use Windows Explorer setting
+            if (Globals.ReadIntFromINI("options", "windows_explorer", Globals.OptionsINI, 1) == 1)
+            {
+                chkWindowsExplorer.Checked = true;
+            }
+            else
+            {
+                chkWindowsExplorer.Checked = false;
+                edit_settings_2.Visible = true;
             }
 
             // Search URL
@@ -810,6 +811,7 @@ namespace Belnoto
                                         MessageBox.Show("Belnoto Desktop was unable to modify the registry to add itself as a startup program. You may not have permission in Windows to access the registry, or UAC (User Account Control) may be blocking Belnoto Desktop from accessing it. You can check your UAC settings by going to Control Panel > Action Center > Change User Account Control settings.", "Belnoto Desktop");
                                     }
                                 }
+                                rk2.Close();
                             }
                             catch
                             {
@@ -840,6 +842,7 @@ namespace Belnoto
                                         MessageBox.Show("Belnoto Desktop was unable to modify the registry to remove itself from the startup programs. Please check your Windows permissions.", "Belnoto Desktop");
                                     }
                                 }
+                                rk2.Close();
                             }
                             catch
                             {
@@ -1056,9 +1059,8 @@ namespace Belnoto
             }
             else
             {
-                // Lengths of 0 or less, or above 1,000,000, become 100000. Values 1..99 are
-                // accepted here, even though load resets anything under 100.
-                if (max_length <= 0 || max_length > 1000000) { max_length = 100000; }
+                // Lengths under 100, or above 1,000,000, become 100000, as load reads them.
+                if (max_length < 100 || max_length > 1000000) { max_length = 100000; }
                 frmMain_instance.belnoto_clipboard_item_max_length = max_length;
                 Globals.WriteINI("clipboard", "clipboard_item_max_length", max_length.ToString(), Globals.OptionsINI);
             }
@@ -1336,7 +1338,12 @@ namespace Belnoto
 
         private void chkModifiers_SelectedIndexChanged(object sender, EventArgs e)
         {
-            hotkey_modified = true;
+            // The load sets the stored combination before finished_loading; only a user's change
+            // counts.
+            if (finished_loading)
+            {
+                hotkey_modified = true;
+            }
         }
         #endregion hotkey
 
@@ -1350,8 +1357,8 @@ namespace Belnoto
         private void btnMakeDefaultSkin_Click(object sender, EventArgs e)
         {
             // Only a real change is written, and the stored window position is reset. Setting the
-            // same skin again keeps its saved position.
-            if (lstSkins.SelectedItem.ToString() != txtCurrentSkin.Text)
+            // same skin again, or none (after a removal), keeps its saved position.
+            if (lstSkins.SelectedItem != null && lstSkins.SelectedItem.ToString() != txtCurrentSkin.Text)
             {
                 txtCurrentSkin.Text = lstSkins.SelectedItem.ToString();
                 Globals.WriteINI("options", "skin", txtCurrentSkin.Text, Globals.OptionsINI);
@@ -1366,6 +1373,11 @@ namespace Belnoto
 
         private void btnRemoveSkin_Click(object sender, EventArgs e)
         {
+            // After a removal no skin is selected, and there is nothing to remove.
+            if (lstSkins.SelectedItem == null)
+            {
+                return;
+            }
             // The current skin cannot be deleted, because the next start would find no skin folder
             // for it.
             if (txtCurrentSkin.Text == lstSkins.SelectedItem.ToString())
@@ -1389,9 +1401,8 @@ namespace Belnoto
 
         private void cmdAddAutoIndex_Click(object sender, EventArgs e)
         {
-            autoindexBrowseFolder.ShowDialog();
-
-            if (autoindexBrowseFolder.SelectedPath.Length > 0)
+            // A cancelled dialog adds nothing.
+            if (autoindexBrowseFolder.ShowDialog() == DialogResult.OK && autoindexBrowseFolder.SelectedPath.Length > 0)
             {
                 autoindex_entry entry = new autoindex_entry();
                 entry.autoindex_indexondemand = 0;
@@ -1421,7 +1432,10 @@ namespace Belnoto
                 // row afterwards changes the selection.
                 autoindex_entries.RemoveAt(lstAutoIndex.SelectedIndex);
                 lstAutoIndex.Items.RemoveAt(lstAutoIndex.SelectedIndex);
-                lstAutoIndex.SelectedIndex = 0;
+                if (lstAutoIndex.Items.Count > 0)
+                {
+                    lstAutoIndex.SelectedIndex = 0;
+                }
                 // Removal is saved at once, not only at close.
                 this.SaveAutoIndexSettings();
             }
@@ -1434,14 +1448,17 @@ namespace Belnoto
 
         private void chkSubfolders_CheckedChanged(object sender, EventArgs e)
         {
-            // The check boxes write straight into the entry for the selected row. Setting them
-            // from lstAutoIndex_SelectedIndexChanged writes the same values back.
+            // The check boxes write straight into the entry for the selected row, and with no row
+            // (an empty list) change nothing. Setting them from lstAutoIndex_SelectedIndexChanged
+            // writes the same values back.
+            if (lstAutoIndex.SelectedIndex == -1) { return; }
             if (chkSubfolders.Checked) { autoindex_entries[lstAutoIndex.SelectedIndex].autoindex_subfolders = 1; }
             else { autoindex_entries[lstAutoIndex.SelectedIndex].autoindex_subfolders = 0; }
         }
 
         private void chkTopLevelFolders_CheckedChanged(object sender, EventArgs e)
         {
+            if (lstAutoIndex.SelectedIndex == -1) { return; }
             if (chkTopLevelFolders.Checked) { autoindex_entries[lstAutoIndex.SelectedIndex].autoindex_toplevelfolders = 1; }
             else { autoindex_entries[lstAutoIndex.SelectedIndex].autoindex_toplevelfolders = 0; }
         }
@@ -1462,7 +1479,7 @@ namespace Belnoto
                 lblFileTypeHelp.Visible = false;
                 // Checking "all file types" stores an empty string, which is the marker for "all"
                 // on load.
-                autoindex_entries[lstAutoIndex.SelectedIndex].autoindex_filetypes = "";
+                if (lstAutoIndex.SelectedIndex > -1) { autoindex_entries[lstAutoIndex.SelectedIndex].autoindex_filetypes = ""; }
             }
         }
 
@@ -1504,7 +1521,7 @@ namespace Belnoto
         {
             // Every keystroke is copied into the entry for the selected row, so the list row must
             // be selected before typing.
-            autoindex_entries[lstAutoIndex.SelectedIndex].autoindex_filetypes = txtFileTypes.Text;
+            if (lstAutoIndex.SelectedIndex > -1) { autoindex_entries[lstAutoIndex.SelectedIndex].autoindex_filetypes = txtFileTypes.Text; }
         }
 
         private void lstQuickTab_SelectedIndexChanged(object sender, EventArgs e)
@@ -1802,6 +1819,7 @@ namespace Belnoto
         {
             // The value is stored as 1 or 0 on the selected entry and saved with the rest of the
             // list.
+            if (lstAutoIndex.SelectedIndex == -1) { return; }
             if (chkIndexOnDemand.Checked) { autoindex_entries[lstAutoIndex.SelectedIndex].autoindex_indexondemand = 1; }
             else { autoindex_entries[lstAutoIndex.SelectedIndex].autoindex_indexondemand = 0; }
         }
@@ -1830,9 +1848,8 @@ namespace Belnoto
 
         private void btnSearchAddFolder_Click(object sender, EventArgs e)
         {
-            autoindexBrowseFolder.ShowDialog();
-
-            if (autoindexBrowseFolder.SelectedPath.Length > 0)
+            // A cancelled dialog adds nothing.
+            if (autoindexBrowseFolder.ShowDialog() == DialogResult.OK && autoindexBrowseFolder.SelectedPath.Length > 0)
             {
                 search_entry entry = new search_entry();
                 // New search folders start with subfolders and folder names on, unlike new
@@ -1896,14 +1913,14 @@ namespace Belnoto
                 txtSearchFileTypes.Text = "";
                 lblSearchFileTypeHelp.Visible = false;
                 // An empty string marks "all file types" for this search folder.
-                search_entries[lstSearchFolders.SelectedIndex].search_filetypes = "";
+                if (lstSearchFolders.SelectedIndex > -1) { search_entries[lstSearchFolders.SelectedIndex].search_filetypes = ""; }
             }
         }
 
         private void txtSearchFileTypes_TextChanged(object sender, EventArgs e)
         {
             // Each change is copied into the entry for the selected row.
-            search_entries[lstSearchFolders.SelectedIndex].search_filetypes = txtSearchFileTypes.Text;
+            if (lstSearchFolders.SelectedIndex > -1) { search_entries[lstSearchFolders.SelectedIndex].search_filetypes = txtSearchFileTypes.Text; }
         }
 
         private void lstSearchFolders_SelectedIndexChanged(object sender, EventArgs e)
@@ -1937,14 +1954,16 @@ namespace Belnoto
 
         private void chkSearchSubfolders_CheckedChanged(object sender, EventArgs e)
         {
-            // This writes 1 or 0 into the selected search entry. It also runs when
-            // lstSearchFolders_SelectedIndexChanged sets the box.
+            // This writes 1 or 0 into the selected search entry, if any (the list can be empty).
+            // It also runs when lstSearchFolders_SelectedIndexChanged sets the box.
+            if (lstSearchFolders.SelectedIndex == -1) { return; }
             if (chkSearchSubfolders.Checked) { search_entries[lstSearchFolders.SelectedIndex].search_subfolders = 1; }
             else { search_entries[lstSearchFolders.SelectedIndex].search_subfolders = 0; }
         }
 
         private void chkSearchTopLevelFolders_CheckedChanged(object sender, EventArgs e)
         {
+            if (lstSearchFolders.SelectedIndex == -1) { return; }
             if (chkSearchTopLevelFolders.Checked) { search_entries[lstSearchFolders.SelectedIndex].search_toplevelfolders = 1; }
             else { search_entries[lstSearchFolders.SelectedIndex].search_toplevelfolders = 0; }
         }

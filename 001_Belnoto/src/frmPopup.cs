@@ -284,7 +284,7 @@ namespace Belnoto
             }
 
             int panel_height = Globals.ReadIntFromINI("autocomplete", "panel_height", Globals.SkinINI, 40); // default 40
-            int panel_left = Globals.ReadIntFromINI("autocomplete", "panel_top", Globals.SkinINI, 1); // default 1
+            int panel_left = Globals.ReadIntFromINI("autocomplete", "panel_left", Globals.SkinINI, 1); // default 1
             int panel_top = Globals.ReadIntFromINI("autocomplete", "panel_top", Globals.SkinINI, 1); // default 1
             int panel_width_offset = Globals.ReadIntFromINI("autocomplete", "panel_width_offset", Globals.SkinINI, 0); // default 0
             int keyword_left = Globals.ReadIntFromINI("autocomplete", "keyword_left", Globals.SkinINI, 34); //default 34
@@ -901,9 +901,11 @@ namespace Belnoto
                     i++;
                 }
 
-                // Entries in the file are stored pipe-terminated, so removing "name|" drops this
-                // one. Every occurrence of that text is removed.
-                autocomplete_text_file = autocomplete_text_file.Replace(row_name + "|", "");
+                // Entries in the file are stored pipe-terminated. Every entry equal to this one is
+                // dropped; an entry that only ends with its text stays.
+                List<string> file_entries = new List<string>(autocomplete_text_file.Split('|'));
+                file_entries.RemoveAll(file_entry => file_entry == row_name);
+                autocomplete_text_file = string.Join("|", file_entries);
 
                 try
                 {

@@ -159,7 +159,7 @@ namespace WelveTix
                 if (response.IndexOf("success") == 0)
                 {
                     //add machine id to list of synced machines
-                    frmMain_instance.this_user[0].machines_running_sync = frmMain_instance.this_user[0].machines_running_sync + "," + frmMain_instance.this_user[0].machine_id;
+                    frmMain_instance.this_user[0].machines_running_sync = (frmMain_instance.this_user[0].machines_running_sync + "," + frmMain_instance.this_user[0].machine_id).TrimStart(',');
                 }
                 else
                 {

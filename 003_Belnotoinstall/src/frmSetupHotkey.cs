@@ -58,9 +58,10 @@ namespace Belnoto_install {
                         try
                         {
                             SetupGlobals.Copy(SetupGlobals.Belnoto4Path, SetupGlobals.Belnoto5Path);
-                            // The recursive delete throws if the copied data has no skins folder.
-                            // That goes to the catch and ends setup with false.
-                            Directory.Delete(SetupGlobals.Belnoto5Path + "\\skins", true);
+                            // The old skins, if the copied data has any, give way to the new ones.
+                            if (Directory.Exists(SetupGlobals.Belnoto5Path + "\\skins")) {
+                                Directory.Delete(SetupGlobals.Belnoto5Path + "\\skins", true);
+                            }
                                 SetupGlobals.Copy(SetupGlobals.InstallDir + "\\default settings\\skins", SetupGlobals.Belnoto5Path + "\\skins");
                             SetupGlobals.WriteINI("options", "skin", "Belnoto Slate", SetupGlobals.Belnoto5Path + "\\options.ini");
                         }
@@ -420,6 +421,9 @@ namespace Belnoto_install {
                          
                             MessageBox.Show("The options.ini file could not be copied from " + SetupGlobals.InstallDir + "\\default settings to " + SetupGlobals.Belnoto5Path + ". Please make sure the file exists and your Windows permissions are correct. Then try reinstalling Belnoto Desktop.", "Belnoto Desktop Setup");
                             SetupGlobals.ExitApplication(false);	
+                            // No hotkey is written into a missing options.ini, so the next run
+                            // still sets it up.
+                            return;
                         }
 
                         System.Threading.Thread.Sleep(500);
