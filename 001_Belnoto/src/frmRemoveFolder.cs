@@ -127,10 +127,10 @@ namespace Belnoto
                                     }
                                     catch (Exception ex)
                                     {
-                                        // A failed move is reported, but the entry is still
-                                        // detached below, so its file can stay under the old
-                                        // folder name.
+                                        // A failed move is reported, and the entry keeps its
+                                        // folder path, which still names its file.
                                         MessageBox.Show("A text function in this folder, " + existing_path + ", could not be renamed to " + new_path + ". " + ex.Message, "Belnoto Desktop");
+                                        break;
                                     }
                                 }
                                 else
@@ -148,12 +148,13 @@ namespace Belnoto
                                         catch (Exception ex)
                                         {
                                             MessageBox.Show("A macro in this folder, " + existing_path + ", could not be renamed to the new folder, " + new_path + ". " + ex.Message, "Belnoto Desktop");
+                                            break;
                                         }
                                     }
                                 }
                                     
-                                // Every matched entry loses its folder, including entries whose
-                                // type is neither text function nor macro.
+                                // Every matched entry whose file was moved loses its folder,
+                                // including entries whose type is neither text function nor macro.
                                 Globals.Keyword_List[j].path = ""; // remove reference to the old path
                                 break;
                             }
