@@ -73,27 +73,27 @@ namespace Belnoto
                 return;
             }
             StartPosition = System.Windows.Forms.FormStartPosition.Manual;
-            string a = NotesDir + "\\" + UniqueID.ToString() + ".txt";
-            string b = NotesDir + "\\" + UniqueID.ToString() + ".ini";
-            string c = "";
+            string text_file = NotesDir + "\\" + UniqueID.ToString() + ".txt";
+            string ini_file = NotesDir + "\\" + UniqueID.ToString() + ".ini";
+            string note_text = "";
 
-            if (existing_note && System.IO.File.Exists(b))
+            if (existing_note && System.IO.File.Exists(ini_file))
             {
                 try
                 {
-                    c = System.IO.File.ReadAllText(a);
+                    note_text = System.IO.File.ReadAllText(text_file);
                 }
                 catch (System.Exception ex)
                 {
                     // An unreadable note is closed once shown, so no save writes its empty editor
                     // over the file.
-                    System.Windows.Forms.MessageBox.Show("Belnoto Desktop could not read the note " + a + ". " + ex.Message, "Belnoto Desktop");
+                    System.Windows.Forms.MessageBox.Show("Belnoto Desktop could not read the note " + text_file + ". " + ex.Message, "Belnoto Desktop");
                     BeginInvoke(new System.Action(Close));
                     return;
                 }
 
-                txtNote.Text = c;
-                lblNote.Text = c;
+                txtNote.Text = note_text;
+                lblNote.Text = note_text;
                 FormatLabelLinks();
 
                 // A reminder ignores the saved look. It uses the defaults, clears the
@@ -102,36 +102,36 @@ namespace Belnoto
                 if (is_reminder)
                 {
                     LoadDefaultAppearanceSettings();
-                    Globals.WriteINI("properties", "hiddenreminder", "0", b);
+                    Globals.WriteINI("properties", "hiddenreminder", "0", ini_file);
                     CenterScreen();
                     txtNote.Visible = false;
                     lblTop.Visible = false;
                     lblNote.Visible = true;
                     pictureBox1.Visible = true;
                     KeepNoteOnTop(1);
-                    PlaySound(string.Concat(new object[]{Globals.WorkPath, "\\notes\\", UniqueID, ".ini"}));
+                    PlaySound(Globals.WorkPath + "\\notes\\" + UniqueID + ".ini");
                 }
                 else
                 {
-                    LoadAppearanceFromPropertiesFile(b);
+                    LoadAppearanceFromPropertiesFile(ini_file);
                 }
             }
-            else if (existing_note && !System.IO.File.Exists(b))
+            else if (existing_note && !System.IO.File.Exists(ini_file))
             {
                 try
                 {
-                    c = System.IO.File.ReadAllText(a);
+                    note_text = System.IO.File.ReadAllText(text_file);
                 }
                 catch (System.Exception ex)
                 {
                     // An unreadable note is closed once shown, so no save writes its empty editor
                     // over the file.
-                    System.Windows.Forms.MessageBox.Show("Belnoto Desktop could not read the note " + a + ". " + ex.Message, "Belnoto Desktop");
+                    System.Windows.Forms.MessageBox.Show("Belnoto Desktop could not read the note " + text_file + ". " + ex.Message, "Belnoto Desktop");
                     BeginInvoke(new System.Action(Close));
                     return;
                 }
-                txtNote.Text = c;
-                lblNote.Text = c;
+                txtNote.Text = note_text;
+                lblNote.Text = note_text;
                 FormatLabelLinks();
                 LoadDefaultAppearanceSettings();
             }
@@ -146,7 +146,7 @@ namespace Belnoto
             // lblNote is given the picture box as its parent so that its transparent background
             // shows the theme image instead of the form colour.
             lblNote.BackColor = System.Drawing.Color.Transparent;
-            lblNote.Parent = (System.Windows.Forms.Control)pictureBox1;
+            lblNote.Parent = pictureBox1;
             // Only the top-left corner is checked. A note whose corner lies outside every screen's
             // working area is moved to 0,0.
             if (!IsOnScreen(this))
@@ -155,7 +155,7 @@ namespace Belnoto
                 this.Left = 0;
             }
             // A missing on_top key reads as -1, so only an explicit 1 turns the setting on.
-            if (Globals.ReadIntFromINI("properties", "on_top", b, -1) == 1)
+            if (Globals.ReadIntFromINI("properties", "on_top", ini_file, -1) == 1)
             {
                 KeepNoteOnTop(1);
             }
@@ -188,37 +188,37 @@ namespace Belnoto
             lblNote.Links.Clear();
             // Matching is done on a lower-cased copy so "HTTP" is also found. Its indexes line up
             // with lblNote.Text, so the link text is cut from the original casing.
-            string a = lblNote.Text.ToLower();
-            int b = 0;
+            string text_lower = lblNote.Text.ToLower();
+            int search_from = 0;
 
             try
             {
-                for (int c = 0; c < 50; c++)
+                for (int i = 0; i < 50; i++)
                 {
-                    int e = a.IndexOf("http", b);
-                    if (e == -1)
+                    int link_start = text_lower.IndexOf("http", search_from);
+                    if (link_start == -1)
                         break;
 
-                    int m = a.Length;
+                    int link_end = text_lower.Length;
                     foreach (string end in new string[] { "\n", " ", "http" })
                     {
-                        int found = a.IndexOf(end, e + 1);
-                        if (found != -1 && found < m)
-                            m = found;
+                        int found = text_lower.IndexOf(end, link_start + 1);
+                        if (found != -1 && found < link_end)
+                            link_end = found;
                     }
 
-                    string s = lblNote.Text.Substring(e, m - e);
-                    string x = s.Substring(s.Length - 1);
-                    if (x == "." || x == ",")
+                    string link = lblNote.Text.Substring(link_start, link_end - link_start);
+                    string last_char = link.Substring(link.Length - 1);
+                    if (last_char == "." || last_char == ",")
                     {
-                        m--;
-                        s = s.Substring(0, s.Length - 1);
+                        link_end--;
+                        link = link.Substring(0, link.Length - 1);
                     }
 
-                    lblNote.Links.Add(e, m - e, (object)s);
+                    lblNote.Links.Add(link_start, link_end - link_start, link);
                     // The next search starts one character after the start of this match, not
                     // after its end.
-                    b = e + 1;
+                    search_from = link_start + 1;
                 }
             }
             catch (System.Exception)
@@ -260,38 +260,37 @@ namespace Belnoto
         /// </summary>
         protected override void WndProc(ref System.Windows.Forms.Message m)
         {
-            int a = m.Msg;
-            if (a == 132)
+            if (m.Msg == 132)
             {
                 base.WndProc(ref m);
-                if ((int)(System.IntPtr)m.Result == 1)
+                if ((int)m.Result == 1)
                 {
                     // LParam holds the cursor position in screen coordinates, in its low 32 bits
                     // (a 64-bit value is not sign-extended). It is converted to client coordinates
                     // so it can be compared with the 10-pixel border bands below.
-                    System.Drawing.Point b = this.PointToClient(new System.Drawing.Point(unchecked((int)m.LParam.ToInt64())));
+                    System.Drawing.Point cursor = this.PointToClient(new System.Drawing.Point(unchecked((int)m.LParam.ToInt64())));
 
                     // Top band: 13 is HTTOPLEFT, 12 is HTTOP and 14 is HTTOPRIGHT. For example, a
                     // 202-wide note treats X from 11 to 191 as the plain top edge.
-                    if (b.Y <= 10)
+                    if (cursor.Y <= 10)
                     {
-                        if (b.X <= 10) m.Result = (System.IntPtr)13;
-                        else if (b.X < Size.Width - 10) m.Result = (System.IntPtr)12;
+                        if (cursor.X <= 10) m.Result = (System.IntPtr)13;
+                        else if (cursor.X < Size.Width - 10) m.Result = (System.IntPtr)12;
                         else m.Result = (System.IntPtr)14;
                     }
-                    else if (b.Y <= Size.Height - 10)
+                    else if (cursor.Y <= Size.Height - 10)
                     {
                         // Middle band: 10 is HTLEFT and 11 is HTRIGHT. 2 is HTCAPTION, which makes
                         // the rest of the body drag the window like a title bar.
-                        if (b.X <= 10) m.Result = (System.IntPtr)10;
-                        else if (b.X < Size.Width - 10) m.Result = (System.IntPtr)2;
+                        if (cursor.X <= 10) m.Result = (System.IntPtr)10;
+                        else if (cursor.X < Size.Width - 10) m.Result = (System.IntPtr)2;
                         else m.Result = (System.IntPtr)11;
                     }
                     else
                     {
                         // Bottom band: 16 is HTBOTTOMLEFT, 15 is HTBOTTOM and 17 is HTBOTTOMRIGHT.
-                        if (b.X <= 10) m.Result = (System.IntPtr)16;
-                        else if (b.X < Size.Width - 10) m.Result = (System.IntPtr)15;
+                        if (cursor.X <= 10) m.Result = (System.IntPtr)16;
+                        else if (cursor.X < Size.Width - 10) m.Result = (System.IntPtr)15;
                         else m.Result = (System.IntPtr)17;
                     }
                 }
@@ -429,15 +428,15 @@ namespace Belnoto
         {
             try
             {
-                string a = "";
-                string b = NotesDir + "\\" + UniqueID.ToString() + ".txt";
-                if (System.IO.File.Exists(b))
+                string saved_text = "";
+                string text_file = NotesDir + "\\" + UniqueID.ToString() + ".txt";
+                if (System.IO.File.Exists(text_file))
                 {
-                    a = System.IO.File.ReadAllText(b);
+                    saved_text = System.IO.File.ReadAllText(text_file);
                 }
-                if (a != txtNote.Text)
+                if (saved_text != txtNote.Text)
                 {
-                    System.IO.File.WriteAllText(b, txtNote.Text, System.Text.Encoding.Unicode);
+                    System.IO.File.WriteAllText(text_file, txtNote.Text, System.Text.Encoding.Unicode);
                 }
                 if (!dont_save_properties)
                 {
@@ -446,7 +445,7 @@ namespace Belnoto
                 // A reset to 0 tells the timer tick that the save succeeded, so the timer stops.
                 save_attempts = 0;
             }
-            catch (System.Exception c)
+            catch (System.Exception ex)
             {
                 // On failure the timer keeps running at 500 ms. save_attempts climbs from 0 to 6
                 // over six failed tries. The seventh failure stops the timer, then shows the
@@ -460,7 +459,7 @@ namespace Belnoto
                 {
                     save_attempts = 0;
                     tmrSaveNote.Enabled = false;
-                    System.Windows.Forms.MessageBox.Show((System.Windows.Forms.IWin32Window)this, "Belnoto Desktop could not write to the " + NotesDir + " directory to save the text of this note. " + c.Message, "Belnoto Desktop");
+                    System.Windows.Forms.MessageBox.Show(this, "Belnoto Desktop could not write to the " + NotesDir + " directory to save the text of this note. " + ex.Message, "Belnoto Desktop");
                 }
             }
         }
@@ -484,8 +483,8 @@ namespace Belnoto
         private void GenerateNoteProperties(string file_path)
         {
             // Only the font's name: its size and styles are stored under their own keys.
-            string a = txtNote.Font.Name;
-            string b = System.Drawing.ColorTranslator.ToHtml(txtNote.ForeColor);
+            string font_name = txtNote.Font.Name;
+            string text_color = System.Drawing.ColorTranslator.ToHtml(txtNote.ForeColor);
             Globals.WriteINI("properties", "top", this.Top.ToString(), file_path);
             Globals.WriteINI("properties", "left", this.Left.ToString(), file_path);
             Globals.WriteINI("properties", "backcolor", note_html, file_path);
@@ -497,8 +496,8 @@ namespace Belnoto
             {
                 Globals.WriteINI("properties", "width", this.Width.ToString(), file_path);
                 Globals.WriteINI("properties", "height", this.Height.ToString(), file_path);
-                Globals.WriteINI("properties", "textcolor", b, file_path);
-                Globals.WriteINI("properties", "font", a, file_path);
+                Globals.WriteINI("properties", "textcolor", text_color, file_path);
+                Globals.WriteINI("properties", "font", font_name, file_path);
                 Globals.WriteINI("properties", "size", txtNote.Font.SizeInPoints.ToString(), file_path);
                 Globals.WriteINI("properties", "bold", txtNote.Font.Bold.ToString(), file_path);
                 Globals.WriteINI("properties", "italic", txtNote.Font.Italic.ToString(), file_path);
@@ -511,11 +510,11 @@ namespace Belnoto
         /// </summary>
         public void CenterScreen()
         {
-            int m = System.Windows.Forms.Screen.PrimaryScreen.Bounds.Width;
-            int a = System.Windows.Forms.Screen.PrimaryScreen.Bounds.Height;
-            int b = m - this.Width;
-            int c = a - this.Height;
-            Location = new System.Drawing.Point(b / 2, c / 2);
+            int screen_width = System.Windows.Forms.Screen.PrimaryScreen.Bounds.Width;
+            int screen_height = System.Windows.Forms.Screen.PrimaryScreen.Bounds.Height;
+            int spare_width = screen_width - this.Width;
+            int spare_height = screen_height - this.Height;
+            Location = new System.Drawing.Point(spare_width / 2, spare_height / 2);
         }
 
         /// <summary>
@@ -524,35 +523,35 @@ namespace Belnoto
         /// </summary>
         private void LoadAppearanceFromPropertiesFile(string INI_File)
         {
-            int a = Globals.ReadIntFromINI("properties", "width", INI_File, 202);
-            int b = Globals.ReadIntFromINI("properties", "height", INI_File, 160);
-            int c = Globals.ReadIntFromINI("properties", "top", INI_File, 0);
-            int e = Globals.ReadIntFromINI("properties", "left", INI_File, 0);
+            int width = Globals.ReadIntFromINI("properties", "width", INI_File, 202);
+            int height = Globals.ReadIntFromINI("properties", "height", INI_File, 160);
+            int top = Globals.ReadIntFromINI("properties", "top", INI_File, 0);
+            int left = Globals.ReadIntFromINI("properties", "left", INI_File, 0);
             note_html = Globals.ReadINI("properties", "backcolor", INI_File);
             note_image = Globals.ReadINI("properties", "image", INI_File);
-            string m = Globals.ReadINI("properties", "textcolor", INI_File);
-            string s = Globals.ReadINI("properties", "font", INI_File);
-            double x;
+            string text_color = Globals.ReadINI("properties", "textcolor", INI_File);
+            string font = Globals.ReadINI("properties", "font", INI_File);
+            double size;
             // The colour and the size are parsed in the same try block. A bad colour therefore
             // also resets the size to 10 points, even when the stored size is valid.
             try
             {
-                txtNote.ForeColor = System.Drawing.ColorTranslator.FromHtml(m);
+                txtNote.ForeColor = System.Drawing.ColorTranslator.FromHtml(text_color);
                 lblNote.ForeColor = txtNote.ForeColor;
-                x = System.Convert.ToDouble(Globals.ReadINI("properties", "size", INI_File));
+                size = System.Convert.ToDouble(Globals.ReadINI("properties", "size", INI_File));
             }
             catch
             {
-                x = 10d;
+                size = 10d;
             }
-            string y = Globals.ReadINI("properties", "bold", INI_File);
-            string aq = Globals.ReadINI("properties", "italic", INI_File);
-            string ar = Globals.ReadINI("properties", "underline", INI_File);
+            string bold = Globals.ReadINI("properties", "bold", INI_File);
+            string italic = Globals.ReadINI("properties", "italic", INI_File);
+            string underline = Globals.ReadINI("properties", "underline", INI_File);
 
-            Width = a;
-            Height = b;
-            Top = c;
-            Left = e;
+            Width = width;
+            Height = height;
+            Top = top;
+            Left = left;
 
             // A stored "0" for the back colour or the image means a theme colour and image are
             // picked at random. The pick replaces both values.
@@ -580,14 +579,13 @@ namespace Belnoto
             {
                 // Bold, italic and underline are stored as Boolean strings, so only the exact text
                 // "True" sets a style.
-                System.Drawing.FontStyle @as = System.Drawing.FontStyle.Regular;
-                if (y == "True") @as |= System.Drawing.FontStyle.Bold;
-                if (aq == "True") @as |= System.Drawing.FontStyle.Italic;
-                if (ar == "True") @as |= System.Drawing.FontStyle.Underline;
+                System.Drawing.FontStyle style = System.Drawing.FontStyle.Regular;
+                if (bold == "True") style |= System.Drawing.FontStyle.Bold;
+                if (italic == "True") style |= System.Drawing.FontStyle.Italic;
+                if (underline == "True") style |= System.Drawing.FontStyle.Underline;
 
-                float at = (float)x;
-                txtNote.Font = new System.Drawing.Font(s, at, @as, System.Drawing.GraphicsUnit.Point, (byte)0);
-                lblNote.Font = new System.Drawing.Font(s, at, @as, System.Drawing.GraphicsUnit.Point, (byte)0);
+                txtNote.Font = new System.Drawing.Font(font, (float)size, style, System.Drawing.GraphicsUnit.Point, (byte)0);
+                lblNote.Font = new System.Drawing.Font(font, (float)size, style, System.Drawing.GraphicsUnit.Point, (byte)0);
             }
             catch
             {
@@ -607,14 +605,14 @@ namespace Belnoto
         {
             if (Globals.ReadIntFromINI("properties", "sound", INI_File, -1) == 1)
             {
-                string a = Globals.ReadINI("properties", "sound_file", INI_File);
+                string sound_file = Globals.ReadINI("properties", "sound_file", INI_File);
                 if (Globals.ReadIntFromINI("properties", "sound_loop", INI_File, -1) == 1)
                 {
-                    Globals.sound_play_sound(a, true);
+                    Globals.sound_play_sound(sound_file, true);
                 }
                 else
                 {
-                    Globals.sound_play_sound(a, false);
+                    Globals.sound_play_sound(sound_file, false);
                 }
             }
         }
@@ -653,10 +651,10 @@ namespace Belnoto
 
             try
             {
-                string a = Globals.ReadINI("notes", "font", Globals.NotesINI);
-                float b = (float)System.Convert.ToDouble(Globals.ReadINI("notes", "size", Globals.NotesINI));
-                txtNote.Font = new System.Drawing.Font(a, b, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
-                lblNote.Font = new System.Drawing.Font(a, b, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
+                string font = Globals.ReadINI("notes", "font", Globals.NotesINI);
+                float size = (float)System.Convert.ToDouble(Globals.ReadINI("notes", "size", Globals.NotesINI));
+                txtNote.Font = new System.Drawing.Font(font, size, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
+                lblNote.Font = new System.Drawing.Font(font, size, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
             }
             catch
             {
@@ -680,15 +678,15 @@ namespace Belnoto
                 }
             }
 
-            int a;
+            int pick;
             counter = 0;
             // Counts the theme entries 1html/1image, 2html/2image and so on, up to 20. Counting
             // stops at the first entry missing either value, so later entries after a gap are
             // never picked.
-            for (int b = 1; b <= 20; b++)
+            for (int i = 1; i <= 20; i++)
             {
-                note_html = Globals.ReadINI(Globals.note_theme, string.Concat((object)b, (object)"html"), Globals.NotesINI);
-                note_image = Globals.ReadINI(Globals.note_theme, string.Concat((object)b, (object)"image"), Globals.NotesINI);
+                note_html = Globals.ReadINI(Globals.note_theme, i + "html", Globals.NotesINI);
+                note_image = Globals.ReadINI(Globals.note_theme, i + "image", Globals.NotesINI);
 
                 if (note_html.Length == 0 || note_image.Length == 0)
                 {
@@ -698,9 +696,9 @@ namespace Belnoto
             }
             // Next(1, counter + 1) returns a value from 1 to counter inclusive. When counter is 0,
             // Next(1, 1) returns 1.
-            a = new System.Random().Next(1, counter + 1);
-            note_html = Globals.ReadINI(Globals.note_theme, string.Concat((object)a, (object)"html"), Globals.NotesINI);
-            note_image = Globals.ReadINI(Globals.note_theme, string.Concat((object)a, (object)"image"), Globals.NotesINI);
+            pick = new System.Random().Next(1, counter + 1);
+            note_html = Globals.ReadINI(Globals.note_theme, pick + "html", Globals.NotesINI);
+            note_image = Globals.ReadINI(Globals.note_theme, pick + "image", Globals.NotesINI);
         }
 
         private void lblTop_MouseMove(object sender, System.Windows.Forms.MouseEventArgs e)
@@ -726,10 +724,10 @@ namespace Belnoto
 
         private static bool IsOnScreen(System.Windows.Forms.Form form)
         {
-            foreach (System.Windows.Forms.Screen m in System.Windows.Forms.Screen.AllScreens)
+            foreach (System.Windows.Forms.Screen screen in System.Windows.Forms.Screen.AllScreens)
             {
-                System.Drawing.Point c = new System.Drawing.Point(form.Left, form.Top);
-                if (m.WorkingArea.Contains(c))
+                System.Drawing.Point corner = new System.Drawing.Point(form.Left, form.Top);
+                if (screen.WorkingArea.Contains(corner))
                 {
                     return true;
                 }
@@ -764,7 +762,7 @@ namespace Belnoto
         private void HideNote()
         {
             this.Visible = false;
-            Globals.WriteINI("properties", "hidden", "1", string.Concat(new object[]{NotesDir, "\\", UniqueID, ".ini"}));
+            Globals.WriteINI("properties", "hidden", "1", NotesDir + "\\" + UniqueID + ".ini");
         }
 
         private void hideAllNotesToolStripMenuItem_Click(object sender, System.EventArgs e)
@@ -787,13 +785,13 @@ namespace Belnoto
             {
                 TopMost = true;
                 keepToolStripMenuItem.Checked = true;
-                Globals.WriteINI("properties", "on_top", "1", string.Concat(new object[]{NotesDir, "\\", UniqueID, ".ini"}));
+                Globals.WriteINI("properties", "on_top", "1", NotesDir + "\\" + UniqueID + ".ini");
             }
             else
             {
                 TopMost = false;
                 keepToolStripMenuItem.Checked = false;
-                Globals.WriteINI("properties", "on_top", "0", string.Concat(new object[]{NotesDir, "\\", UniqueID, ".ini"}));
+                Globals.WriteINI("properties", "on_top", "0", NotesDir + "\\" + UniqueID + ".ini");
             }
         }
 
@@ -837,8 +835,8 @@ namespace Belnoto
         /// </summary>
         private void SnoozeNote(int minutes)
         {
-            System.DateTime a = System.DateTime.Now.AddMinutes((double)minutes);
-            if (Globals.notes_set_reminder(1, a.Year, a.Month, a.Day, a.Hour, a.Minute, 0, UniqueID.ToString(), 0, 0) == 0)
+            System.DateTime due = System.DateTime.Now.AddMinutes(minutes);
+            if (Globals.notes_set_reminder(1, due.Year, due.Month, due.Day, due.Hour, due.Minute, 0, UniqueID.ToString(), 0, 0) == 0)
             {
                 System.Windows.Forms.MessageBox.Show("The Belnoto Desktop configuration file could not be modified. Please make sure you have read and write access to the " + Globals.WorkPath + "\\notes directory and all subfolders.", "Belnoto Desktop");
                 return;
@@ -883,8 +881,7 @@ namespace Belnoto
 
         private void viewRemindersToolStripMenuItem_Click(object sender, System.EventArgs e)
         {
-            frmNoteReminders a = new frmNoteReminders();
-            a.Show();
+            new frmNoteReminders().Show();
         }
 
         /// <summary>
@@ -917,15 +914,14 @@ namespace Belnoto
             string INI_File = Globals.WorkPath + "\\notes\\settings\\reminders.ini";
             for (int i = 1; i <= 100; i++)
             {
-                int N_File = Globals.ReadIntFromINI("reminders", string.Concat(i, "-noteid"), INI_File, 0);
-                if (N_File == 0)
+                int note_id = Globals.ReadIntFromINI("reminders", i + "-noteid", INI_File, 0);
+                if (note_id == 0)
                 {
                     break;
                 }
-                if (N_File == UniqueID)
+                if (note_id == UniqueID)
                 {
-                    int o_File = Globals.ReadIntFromINI("reminders", string.Concat(i, "-type"), INI_File, 0);
-                    return o_File;
+                    return Globals.ReadIntFromINI("reminders", i + "-type", INI_File, 0);
                 }
             }
             return 0;
@@ -937,40 +933,39 @@ namespace Belnoto
         /// </summary>
         private void customToolStripMenuItem_Click(object sender, System.EventArgs e)
         {
-            frmInputBoxDialog aq = new frmInputBoxDialog() { lblLabel = { Text = "How long do you want to snooze the note?" + System.Environment.NewLine + "Examples: 2h, 3h, 25m, 1h30m" } };
-            aq.ShowDialog();
-            string a = aq.the_text;
-            string b = a.ToLower();
-            int c = 0;
-            int m = 0;
+            frmInputBoxDialog dialog = new frmInputBoxDialog() { lblLabel = { Text = "How long do you want to snooze the note?" + System.Environment.NewLine + "Examples: 2h, 3h, 25m, 1h30m" } };
+            dialog.ShowDialog();
+            string input = dialog.the_text;
+            string rest = input.ToLower();
+            int hours = 0;
+            int minutes = 0;
 
             try
             {
-                int s = b.IndexOf("h");
-                int x = b.IndexOf("m");
-                if (s == -1 && x == -1)
+                int h_index = rest.IndexOf("h");
+                int m_index = rest.IndexOf("m");
+                if (h_index == -1 && m_index == -1)
                 {
-                    System.Windows.Forms.MessageBox.Show("Could not understand " + a + ". Please specify 'h' for hours or 'm' for minutes." + System.Environment.NewLine + "Examples: 2h, 3h, 25m, 1h30m");
+                    System.Windows.Forms.MessageBox.Show("Could not understand " + input + ". Please specify 'h' for hours or 'm' for minutes." + System.Environment.NewLine + "Examples: 2h, 3h, 25m, 1h30m");
                     return;
                 }
                 // The hours part is used only when 'h' is not the first character. The 'm'
                 // position is found again in the text after the 'h'.
-                if (s > 0)
+                if (h_index > 0)
                 {
-                    c = System.Convert.ToInt32(b.Substring(0, s));
-                    b = b.Substring(s + 1);
-                    x = b.IndexOf("m");
+                    hours = System.Convert.ToInt32(rest.Substring(0, h_index));
+                    rest = rest.Substring(h_index + 1);
+                    m_index = rest.IndexOf("m");
                 }
                 // A missing or leading 'm' leaves the minutes at 0, so "2h" gives 120. Text that
                 // is not a number throws and shows the same message.
-                if (x > 0) m = System.Convert.ToInt32(b.Substring(0, x));
+                if (m_index > 0) minutes = System.Convert.ToInt32(rest.Substring(0, m_index));
 
-                int y = c * 60 + m;
-                SnoozeNote(y);
+                SnoozeNote(hours * 60 + minutes);
             }
             catch
             {
-                System.Windows.Forms.MessageBox.Show("Could not understand " + a + ". Please specify 'h' for hours or 'm' for minutes." + System.Environment.NewLine + "Examples: 2h, 3h, 25m, 1h30m");
+                System.Windows.Forms.MessageBox.Show("Could not understand " + input + ". Please specify 'h' for hours or 'm' for minutes." + System.Environment.NewLine + "Examples: 2h, 3h, 25m, 1h30m");
             }
         }
 
@@ -1025,7 +1020,7 @@ namespace Belnoto
             txtNote.BackColor = System.Drawing.ColorTranslator.FromHtml(skinBackColor);
             txtNote.ForeColor = System.Drawing.ColorTranslator.FromHtml(skinForeColor);
             txtNote.ForeColor = System.Drawing.ColorTranslator.FromHtml(skinForeColor);
-            txtNote.Font = new System.Drawing.Font(skinFont, (float)skinFontSize, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
+            txtNote.Font = new System.Drawing.Font(skinFont, skinFontSize, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
             lblNote.ForeColor = System.Drawing.ColorTranslator.FromHtml(skinForeColor);
             pictureBox1.Visible = false;
             lblNote.Visible = false;
@@ -1199,7 +1194,7 @@ namespace Belnoto
         private void InitializeComponent()
         {
             components = new System.ComponentModel.Container();
-            System.ComponentModel.ComponentResourceManager a = new System.ComponentModel.ComponentResourceManager(typeof(frmNote));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmNote));
             pictureBox1 = new System.Windows.Forms.PictureBox();
             contextMenuStrip1 = new System.Windows.Forms.ContextMenuStrip(components);
             snoozeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -1373,7 +1368,7 @@ namespace Belnoto
             Controls.Add(pictureBox1);
             Controls.Add(lblNote);
             FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
-            Icon = (System.Drawing.Icon)a.GetObject("$this.Icon");
+            Icon = (System.Drawing.Icon)resources.GetObject("$this.Icon");
             MaximizeBox = false;
             MinimizeBox = false;
             Name = "frmNote";
