@@ -75,7 +75,6 @@ namespace Belnoto
             for (int a = frmMain_instance.belnoto_clipboard.Count - 1; a >= 0; a--)
             {
                 Belnoto_Clipboard kc = frmMain_instance.belnoto_clipboard[a];
-                int temp_a = a;
                 // Filtering is a case-insensitive substring match against the full stored text,
                 // not the capped display text. An empty filter shows every entry.
                 if (the_text.Length == 0 || kc.clipboard_text.ToLower().IndexOf(the_text_lower) != -1)
@@ -107,7 +106,7 @@ namespace Belnoto
                         {
                             if (frmMain_instance.clipboard_password_detection == 1)
                             {
-                                clipboard_text_2 = HidePotentialPassword(clipboard_text_2, temp_a);
+                                clipboard_text_2 = HidePotentialPassword(clipboard_text_2, a);
                             }
                             else if (frmMain_instance.clipboard_password_detection == 2)
                             {
@@ -139,7 +138,7 @@ namespace Belnoto
                                     {
                                         if (has_number)
                                         {
-                                            clipboard_text_2 = HidePotentialPassword(clipboard_text_2, temp_a);
+                                            clipboard_text_2 = HidePotentialPassword(clipboard_text_2, a);
                                             break;
                                         }
                                     }
@@ -188,7 +187,7 @@ namespace Belnoto
                                     {
                                         if (!has_space)
                                         {
-                                            clipboard_text_2 = HidePotentialPassword(clipboard_text_2, temp_a);
+                                            clipboard_text_2 = HidePotentialPassword(clipboard_text_2, a);
                                         }
                                     }
                                 }
@@ -204,7 +203,7 @@ namespace Belnoto
                     // The Tag holds the entry's index in belnoto_clipboard, not its grid
                     // position. Rows are reversed and filtered, so every action must map the
                     // selected row back through this Tag.
-                    dataGridView1.Rows[dataGridView1.RowCount - 1].Tag = temp_a; //Set the tag of this row with the real item index.
+                    dataGridView1.Rows[dataGridView1.RowCount - 1].Tag = a; //Set the tag of this row with the real item index.
                 }
             }
         }
@@ -463,13 +462,13 @@ namespace Belnoto
             // On X the new clipboard text is given out by this program, so window messages are
             // handled while it waits here and below.
             frmMain.Wait(wait_time_before_inserting);
-            // A flag of 0 presses a key and 2 releases it. Control is held for
+            // A flag of 0 presses a key and KEYEVENTF_KEYUP releases it. Control is held for
             // wait_time_for_modifiers before V, so the target sees Ctrl+V.
             frmMain.keybd_event((byte)Keys.ControlKey, 0, 0, UIntPtr.Zero); //Press control key.
             System.Threading.Thread.Sleep(wait_time_for_modifiers); //Wait.
             frmMain.keybd_event((byte)Keys.V, 0, 0, UIntPtr.Zero); //Press "V"
-            frmMain.keybd_event((byte)Keys.V, 0, 2, UIntPtr.Zero); //Release "V"
-            frmMain.keybd_event((byte)Keys.ControlKey, 0, 2, UIntPtr.Zero); //Release control key.
+            frmMain.keybd_event((byte)Keys.V, 0, frmMain.KEYEVENTF_KEYUP, UIntPtr.Zero); //Release "V"
+            frmMain.keybd_event((byte)Keys.ControlKey, 0, frmMain.KEYEVENTF_KEYUP, UIntPtr.Zero); //Release control key.
 
             try
             {

@@ -454,8 +454,6 @@ namespace Belnoto
                 // fills the check boxes. The lines below set the same values again.
                 lstAutoIndex.SelectedIndex = 0;
 
-                directory = Globals.ReadINI("locations", "item1-path", autoindex_ini_filename);
-
                 if (autoindex_entries[0].autoindex_indexondemand == 1) { chkIndexOnDemand.Checked = true; }
                 else { chkIndexOnDemand.Checked = false; }
 
@@ -506,7 +504,7 @@ namespace Belnoto
 
         private void Load_Search_Tab()
         {
-            string autoindex_folder = Globals.WorkPath + "\\search";
+            string search_folder = Globals.WorkPath + "\\search";
             string search_ini_filename = Globals.WorkPath + "\\search\\search.ini";
 
             // Ensure that the search folder exists
@@ -514,9 +512,9 @@ namespace Belnoto
             {
                 // Both the folder and an empty search.ini are created on first use, so the reads
                 // below find a file.
-                if (!Directory.Exists(autoindex_folder))
+                if (!Directory.Exists(search_folder))
                 {
-                    Directory.CreateDirectory(autoindex_folder);
+                    Directory.CreateDirectory(search_folder);
                 }
 
                 if (!File.Exists(search_ini_filename))
@@ -561,8 +559,6 @@ namespace Belnoto
             if (lstSearchFolders.Items.Count > 0)
             {
                 lstSearchFolders.SelectedIndex = 0;
-
-                directory = Globals.ReadINI("search", "item1-path", search_ini_filename);
 
                 if (search_entries[0].search_subfolders == 1) { chkSearchSubfolders.Checked = true; }
 
@@ -639,13 +635,13 @@ namespace Belnoto
                 frmOptionsExtra2.label1.Text = "Please specify the path to your file explorer. Normally this will be an .exe file:";
                 frmOptionsExtra2.txtTarget.Text = Globals.ReadINI("options", "custom_explorer_path", Globals.OptionsINI);
 
-                string custom_browser_prefix = Globals.ReadINI("options", "custom_explorer_prefix", Globals.OptionsINI);
-                string custom_browser_suffix = Globals.ReadINI("options", "custom_explorer_suffix", Globals.OptionsINI);
+                string custom_explorer_prefix = Globals.ReadINI("options", "custom_explorer_prefix", Globals.OptionsINI);
+                string custom_explorer_suffix = Globals.ReadINI("options", "custom_explorer_suffix", Globals.OptionsINI);
 
-                if (custom_browser_prefix.Length > 0 || custom_browser_suffix.Length > 0)
+                if (custom_explorer_prefix.Length > 0 || custom_explorer_suffix.Length > 0)
                 {
-                    frmOptionsExtra2.txtPrefix.Text = custom_browser_prefix;
-                    frmOptionsExtra2.txtSuffix.Text = custom_browser_suffix;
+                    frmOptionsExtra2.txtPrefix.Text = custom_explorer_prefix;
+                    frmOptionsExtra2.txtSuffix.Text = custom_explorer_suffix;
                 }
 
                 frmOptionsExtra2.ShowDialog();
@@ -793,8 +789,8 @@ namespace Belnoto
                             // Add the Belnoto Desktop entry to the Startup portion of the Registry
                             try
                             {
-                                RegistryKey rk2 = Registry.CurrentUser.OpenSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Run", true);
-                                string belnoto5 = (string)rk2.GetValue("Belnoto5", "");
+                                RegistryKey run_key = Registry.CurrentUser.OpenSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Run", true);
+                                string belnoto5 = (string)run_key.GetValue("Belnoto5", "");
 
                                 // An existing value is left as it is, even if it points to another
                                 // path.
@@ -804,14 +800,14 @@ namespace Belnoto
                                     {
                                         // The entry is the full path of the running executable, so
                                         // it follows wherever this copy lives.
-                                        rk2.SetValue("Belnoto5", Application.ExecutablePath.ToString());
+                                        run_key.SetValue("Belnoto5", Application.ExecutablePath.ToString());
                                     }
                                     catch
                                     {
                                         MessageBox.Show("Belnoto Desktop was unable to modify the registry to add itself as a startup program. You may not have permission in Windows to access the registry, or UAC (User Account Control) may be blocking Belnoto Desktop from accessing it. You can check your UAC settings by going to Control Panel > Action Center > Change User Account Control settings.", "Belnoto Desktop");
                                     }
                                 }
-                                rk2.Close();
+                                run_key.Close();
                             }
                             catch
                             {
@@ -826,8 +822,8 @@ namespace Belnoto
                         {
                             try
                             {
-                                RegistryKey rk2 = Registry.CurrentUser.OpenSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Run", true);
-                                string belnoto5 = (string)rk2.GetValue("Belnoto5", "");
+                                RegistryKey run_key = Registry.CurrentUser.OpenSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Run", true);
+                                string belnoto5 = (string)run_key.GetValue("Belnoto5", "");
 
                                 if (belnoto5.Length > 0)
                                 {
@@ -835,14 +831,14 @@ namespace Belnoto
                                     {
                                         // With throwOnMissingValue set to false, a value removed
                                         // in the meantime does not throw.
-                                        rk2.DeleteValue("Belnoto5", false);
+                                        run_key.DeleteValue("Belnoto5", false);
                                     }
                                     catch
                                     {
                                         MessageBox.Show("Belnoto Desktop was unable to modify the registry to remove itself from the startup programs. Please check your Windows permissions.", "Belnoto Desktop");
                                     }
                                 }
-                                rk2.Close();
+                                run_key.Close();
                             }
                             catch
                             {
@@ -1485,13 +1481,8 @@ namespace Belnoto
 
         private void lstAutoIndex_SelectedIndexChanged(object sender, EventArgs e)
         {
-            string autoindex_ini_filename = Globals.WorkPath + "\\autoindex\\indexoptions.ini";
-            int counter = lstAutoIndex.SelectedIndex + 1;
-
             if (lstAutoIndex.SelectedIndex > -1)
             {
-                string directory = Globals.ReadINI("locations", "item" + counter + "-path", autoindex_ini_filename);
-
                 if (autoindex_entries[lstAutoIndex.SelectedIndex].autoindex_indexondemand == 1) { chkIndexOnDemand.Checked = true; }
                 else { chkIndexOnDemand.Checked = false; }                
 
@@ -1799,8 +1790,6 @@ namespace Belnoto
         {
             if (this.finished_loading)
             {
-                int iDoubleLetter = Globals.ReadIntFromINI("quicktab", "double_letter_enabled", Globals.OptionsINI, 1);
-
                 if (!chkDoubleLetter.Checked)
                 {
                     // The double-letter setting is saved as soon as it changes, not at close.
@@ -1925,13 +1914,8 @@ namespace Belnoto
 
         private void lstSearchFolders_SelectedIndexChanged(object sender, EventArgs e)
         {
-            string search_ini_filename = Globals.WorkPath + "\\search\\search.ini";
-            int counter = lstSearchFolders.SelectedIndex + 1;
-
             if (lstSearchFolders.SelectedIndex > -1)
             {
-                string directory = Globals.ReadINI("search", "item" + counter + "-path", search_ini_filename);
-
                 if (search_entries[lstSearchFolders.SelectedIndex].search_subfolders == 1) { chkSearchSubfolders.Checked = true; }
                 else { chkSearchSubfolders.Checked = false; }
 

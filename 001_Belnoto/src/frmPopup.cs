@@ -86,8 +86,6 @@ namespace Belnoto
             InitializeComponent();
             frmMain_instance = parent;
 
-            string autocomplete_backcolor = Globals.ReadINI("autocomplete", "width", Globals.SkinINI);
-            autocomplete_backcolor = Globals.ReadINI("autocomplete", "height", Globals.SkinINI);
             string autocomplete_original_backcolor = Globals.ReadINI("autocomplete", "backcolor", Globals.SkinINI);
             string background_image = Globals.ReadINI("autocomplete", "background_image", Globals.SkinINI);
 

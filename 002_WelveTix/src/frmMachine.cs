@@ -153,7 +153,7 @@ namespace WelveTix
                 theData["added_sync_to_machine"] = "1";
 
                 //send info to database
-                string response = frmMain_instance.SendPostDataToWebPage("https://sync-service.example/login/sync/index.php", "POST", theData);
+                string response = frmMain_instance.SendPostDataToWebPage(frmMain.sync_url, "POST", theData);
                 // Only a response that begins with "success" counts. Text anywhere else in the
                 // response is not checked.
                 if (response.IndexOf("success") == 0)
