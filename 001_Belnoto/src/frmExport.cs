@@ -33,7 +33,7 @@ namespace Belnoto
             InitializeComponent();
         }
 
-        private void frmShare_Load(object sender, EventArgs e)
+        private void frmExport_Load(object sender, EventArgs e)
         {
             DataGridView_Setup_Columns(dataGridView1);
             DataGridView_Setup_Columns(dataGridView2);
@@ -248,7 +248,7 @@ namespace Belnoto
             }
         }
 
-        private void timer1_Tick(object sender, EventArgs e)
+        private void tmrAutoCompleteDelay_Tick(object sender, EventArgs e)
         {
             LoadEntries(txtEntry.Text);
             // The timer is turned off after one reload, so it fires only once per pause in typing.
@@ -572,7 +572,7 @@ namespace Belnoto
             // tmrAutoCompleteDelay
             // 
             this.tmrAutoCompleteDelay.Interval = 250;
-            this.tmrAutoCompleteDelay.Tick += new System.EventHandler(this.timer1_Tick);
+            this.tmrAutoCompleteDelay.Tick += new System.EventHandler(this.tmrAutoCompleteDelay_Tick);
             // 
             // frmExport
             // 
@@ -598,7 +598,7 @@ namespace Belnoto
             this.Name = "frmExport";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Export entries";
-            this.Load += new System.EventHandler(this.frmShare_Load);
+            this.Load += new System.EventHandler(this.frmExport_Load);
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView2)).EndInit();
             this.ResumeLayout(false);

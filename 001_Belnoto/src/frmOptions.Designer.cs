@@ -360,7 +360,7 @@ namespace Belnoto
             this.btnClearAutocomplete.TabIndex = 20;
             this.btnClearAutocomplete.Text = "Clear list";
             this.btnClearAutocomplete.UseVisualStyleBackColor = true;
-            this.btnClearAutocomplete.Click += new System.EventHandler(this.button2_Click);
+            this.btnClearAutocomplete.Click += new System.EventHandler(this.btnClearAutocomplete_Click);
             // 
             // button1
             // 
@@ -691,7 +691,7 @@ namespace Belnoto
             this.lblFileTypeHelp.TabIndex = 12;
             this.lblFileTypeHelp.Text = "?";
             this.lblFileTypeHelp.Visible = false;
-            this.lblFileTypeHelp.Click += new System.EventHandler(this.label12_Click);
+            this.lblFileTypeHelp.Click += new System.EventHandler(this.lblFileTypeHelp_Click);
             // 
             // txtFileTypes
             // 

@@ -708,7 +708,7 @@ namespace Belnoto
             frmOptionsExtra2.Show();
         }
 
-        private void button2_Click(object sender, EventArgs e)
+        private void btnClearAutocomplete_Click(object sender, EventArgs e)
         {
             // Clear autocomplete list
             if (MessageBox.Show("Are you sure you want to clear the autocomplete list?", "Belnoto Desktop", MessageBoxButtons.YesNo) == DialogResult.Yes)
@@ -1437,7 +1437,7 @@ namespace Belnoto
             }
         }
 
-        private void label12_Click(object sender, EventArgs e)
+        private void lblFileTypeHelp_Click(object sender, EventArgs e)
         {
             MessageBox.Show("Please type the file types you want Belnoto Desktop to index, separated by commas, not including periods." + Environment.NewLine + Environment.NewLine + "Example: doc,jpg,bmp,gif,exe", "Belnoto Desktop");
         }

@@ -172,7 +172,7 @@ namespace Belnoto
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
             this.Text = "Form1";
-            this.Load += new System.EventHandler(this.Form1_Load);
+            this.Load += new System.EventHandler(this.frmPopup_Load);
             this.Paint += new System.Windows.Forms.PaintEventHandler(this.frmPopup_Paint);
             this.contextMenu1.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();

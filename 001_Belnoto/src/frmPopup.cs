@@ -141,7 +141,7 @@ namespace Belnoto
             }
         }
 
-        private void Form1_Load(object sender, EventArgs e)
+        private void frmPopup_Load(object sender, EventArgs e)
         {
         }
 

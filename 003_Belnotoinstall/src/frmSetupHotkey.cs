@@ -29,7 +29,7 @@ namespace Belnoto_install {
 					InitializeComponent();
 				}
 
-                private void frmHotkey_Load(object sender, System.EventArgs e)
+                private void frmSetupHotkey_Load(object sender, System.EventArgs e)
 				{
 
                     // Must run before the options.ini check below, because that check reads
@@ -546,7 +546,7 @@ namespace Belnoto_install {
                     this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
                     this.Text = "Hotkey setup";
                     this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmSetupHotkey_FormClosing);
-                    this.Load += new System.EventHandler(this.frmHotkey_Load);
+                    this.Load += new System.EventHandler(this.frmSetupHotkey_Load);
                     this.ResumeLayout(false);
                     this.PerformLayout();
                 }

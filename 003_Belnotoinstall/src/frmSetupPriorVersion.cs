@@ -36,7 +36,7 @@ namespace Belnoto_install
             InitializeComponent();
         }
 
-        private void Form1_Load(object sender, System.EventArgs e)
+        private void frmSetupPriorVersion_Load(object sender, System.EventArgs e)
         {
             label1.Text = "It looks like you have a prior version of Belnoto is installed. Belnoto 4 can import your keywords, text functions, and letter commands into this version, or you can start with fresh settings. Here are a few things you should know about the new version:" + Environment.NewLine + Environment.NewLine +
                 "- Existing notes, reminders, skins, and macros cannot be imported into this new version. However, all of your keywords, text functions, and letter commands can be imported." + Environment.NewLine +
@@ -212,7 +212,7 @@ namespace Belnoto_install
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Prior version detected";
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmSetupPriorVersion_FormClosing);
-            this.Load += new System.EventHandler(this.Form1_Load);
+            this.Load += new System.EventHandler(this.frmSetupPriorVersion_Load);
             this.ResumeLayout(false);
         }
     }
