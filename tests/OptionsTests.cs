@@ -116,7 +116,7 @@ namespace Belnoto.Tests
             {
                 frmMain main = data.Start();
                 frmOptions options = Open(main);
-                Control<ComboBox>(options, "chkModifiers").SelectedIndex = 2;
+                Control<ComboBox>(options, "cmbModifiers").SelectedIndex = 2;
                 UI.Call(options, "txtHotkey_KeyDown", Control<TextBox>(options, "txtHotkey"), new KeyEventArgs(Keys.F8));
                 Close(options);
                 Assert.Equal("119", data.INI("hotkey", "hotkey_ascii_code"));

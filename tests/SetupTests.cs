@@ -58,7 +58,7 @@ namespace Belnoto.Tests
         {
             frmSetupHotkey form = new frmSetupHotkey();
             form.Show();
-            UI.Field<ComboBox>(form, "chkModifiers").SelectedIndex = modifiers;
+            UI.Field<ComboBox>(form, "cmbModifiers").SelectedIndex = modifiers;
             UI.Call(form, "txtHotkey_KeyDown", UI.Field<TextBox>(form, "txtHotkey"), new KeyEventArgs(key));
             return form;
         }

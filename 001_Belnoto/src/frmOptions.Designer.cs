@@ -48,7 +48,7 @@ namespace Belnoto
             this.tabPage2 = new System.Windows.Forms.TabPage();
             this.txtHotkey = new System.Windows.Forms.TextBox();
             this.label7 = new System.Windows.Forms.Label();
-            this.chkModifiers = new System.Windows.Forms.ComboBox();
+            this.cmbModifiers = new System.Windows.Forms.ComboBox();
             this.label6 = new System.Windows.Forms.Label();
             this.label4 = new System.Windows.Forms.Label();
             this.tabPage3 = new System.Windows.Forms.TabPage();
@@ -456,7 +456,7 @@ namespace Belnoto
             // 
             this.tabPage2.Controls.Add(this.txtHotkey);
             this.tabPage2.Controls.Add(this.label7);
-            this.tabPage2.Controls.Add(this.chkModifiers);
+            this.tabPage2.Controls.Add(this.cmbModifiers);
             this.tabPage2.Controls.Add(this.label6);
             this.tabPage2.Controls.Add(this.label4);
             this.tabPage2.Location = new System.Drawing.Point(4, 24);
@@ -487,16 +487,16 @@ namespace Belnoto
             this.label7.TabIndex = 6;
             this.label7.Text = "Hotkey:";
             // 
-            // chkModifiers
+            // cmbModifiers
             // 
-            this.chkModifiers.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.chkModifiers.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.chkModifiers.FormattingEnabled = true;
-            this.chkModifiers.Location = new System.Drawing.Point(82, 227);
-            this.chkModifiers.Name = "chkModifiers";
-            this.chkModifiers.Size = new System.Drawing.Size(177, 23);
-            this.chkModifiers.TabIndex = 5;
-            this.chkModifiers.SelectedIndexChanged += new System.EventHandler(this.chkModifiers_SelectedIndexChanged);
+            this.cmbModifiers.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbModifiers.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.cmbModifiers.FormattingEnabled = true;
+            this.cmbModifiers.Location = new System.Drawing.Point(82, 227);
+            this.cmbModifiers.Name = "cmbModifiers";
+            this.cmbModifiers.Size = new System.Drawing.Size(177, 23);
+            this.cmbModifiers.TabIndex = 5;
+            this.cmbModifiers.SelectedIndexChanged += new System.EventHandler(this.cmbModifiers_SelectedIndexChanged);
             // 
             // label6
             // 
@@ -1324,7 +1324,7 @@ namespace Belnoto
         private System.Windows.Forms.Button button1;
         private System.Windows.Forms.TextBox txtHotkey;
         private System.Windows.Forms.Label label7;
-        private System.Windows.Forms.ComboBox chkModifiers;
+        private System.Windows.Forms.ComboBox cmbModifiers;
         private System.Windows.Forms.Label label6;
         private System.Windows.Forms.Label label4;
         private System.Windows.Forms.Button button2;

@@ -178,16 +178,16 @@ namespace Belnoto
             txtAutocompleteLimit.Text = Globals.ReadINI("options", "autocomplete_char_limit", Globals.OptionsINI);
 
             // Modifiers
-            chkModifiers.Items.Add("None");
+            cmbModifiers.Items.Add("None");
             // The position of each item is its meaning. The load mapping above and the save block
             // in frmOptions_FormClosing both rely on this order.
-            chkModifiers.Items.Add("Shift +");
-            chkModifiers.Items.Add("Ctrl +");
-            chkModifiers.Items.Add("Alt +");
-            chkModifiers.Items.Add("Windows key +");
-            chkModifiers.Items.Add("Ctrl + Alt +");
-            chkModifiers.Items.Add("Shift + Ctrl +");
-            chkModifiers.Items.Add("Shift + Alt +");
+            cmbModifiers.Items.Add("Shift +");
+            cmbModifiers.Items.Add("Ctrl +");
+            cmbModifiers.Items.Add("Alt +");
+            cmbModifiers.Items.Add("Windows key +");
+            cmbModifiers.Items.Add("Ctrl + Alt +");
+            cmbModifiers.Items.Add("Shift + Ctrl +");
+            cmbModifiers.Items.Add("Shift + Alt +");
 
             // Determine which combination of modifiers (shift ctrl alt and/or win) are being used
             int hotkey_ctrl = Globals.ReadIntFromINI("hotkey", "hotkey_ctrl", Globals.OptionsINI, 0);
@@ -195,44 +195,44 @@ namespace Belnoto
             int hotkey_shift = Globals.ReadIntFromINI("hotkey", "hotkey_shift", Globals.OptionsINI, 0);
             int hotkey_windows = Globals.ReadIntFromINI("hotkey", "hotkey_windows", Globals.OptionsINI, 0);
 
-            // Only the eight combinations listed in chkModifiers are recognised. Any other set of
+            // Only the eight combinations listed in cmbModifiers are recognised. Any other set of
             // flags, for example Ctrl+Alt+Shift, falls back to "None" on screen. It is not written
             // back unless the user changes the hotkey.
             if (hotkey_shift == 0 && hotkey_ctrl == 0 && hotkey_alt == 0 && hotkey_windows == 0)
             {
-                chkModifiers.SelectedIndex = 0;
+                cmbModifiers.SelectedIndex = 0;
             }
             else if (hotkey_shift == 1 && hotkey_ctrl == 0 && hotkey_alt == 0 && hotkey_windows == 0)
             {
-                chkModifiers.SelectedIndex = 1;
+                cmbModifiers.SelectedIndex = 1;
             }
             else if (hotkey_shift == 0 && hotkey_ctrl == 1 && hotkey_alt == 0 && hotkey_windows == 0)
             {
-                chkModifiers.SelectedIndex = 2;
+                cmbModifiers.SelectedIndex = 2;
             }
             else if (hotkey_shift == 0 && hotkey_ctrl == 0 && hotkey_alt == 1 && hotkey_windows == 0)
             {
-                chkModifiers.SelectedIndex = 3;
+                cmbModifiers.SelectedIndex = 3;
             }
             else if (hotkey_shift == 0 && hotkey_ctrl == 0 && hotkey_alt == 0 && hotkey_windows == 1)
             {
-                chkModifiers.SelectedIndex = 4;
+                cmbModifiers.SelectedIndex = 4;
             }
             else if (hotkey_shift == 0 && hotkey_ctrl == 1 && hotkey_alt == 1 && hotkey_windows == 0)
             {
-                chkModifiers.SelectedIndex = 5;
+                cmbModifiers.SelectedIndex = 5;
             }
             else if (hotkey_shift == 1 && hotkey_ctrl == 1 && hotkey_alt == 0 && hotkey_windows == 0)
             {
-                chkModifiers.SelectedIndex = 6;
+                cmbModifiers.SelectedIndex = 6;
             }
             else if (hotkey_shift == 1 && hotkey_ctrl == 0 && hotkey_alt == 1 && hotkey_windows == 0)
             {
-                chkModifiers.SelectedIndex = 7;
+                cmbModifiers.SelectedIndex = 7;
             }
             else
             {
-                chkModifiers.SelectedIndex = 0;
+                cmbModifiers.SelectedIndex = 0;
             }
 
             // Populate Hotkey 
@@ -909,58 +909,58 @@ namespace Belnoto
             if (hotkey_modified)
             {
                 // Each index writes all four flags, so a stale flag from an earlier combination
-                // never survives. The index order must match the chkModifiers items added in
+                // never survives. The index order must match the cmbModifiers items added in
                 // frmOptions_Load.
-                if (chkModifiers.SelectedIndex == 0)
+                if (cmbModifiers.SelectedIndex == 0)
                 {
                     Globals.WriteINI("hotkey", "hotkey_ctrl", "0", Globals.OptionsINI);
                     Globals.WriteINI("hotkey", "hotkey_alt", "0", Globals.OptionsINI);
                     Globals.WriteINI("hotkey", "hotkey_shift", "0", Globals.OptionsINI);
                     Globals.WriteINI("hotkey", "hotkey_windows", "0", Globals.OptionsINI);
                 }
-                else if (chkModifiers.SelectedIndex == 1)
+                else if (cmbModifiers.SelectedIndex == 1)
                 {
                     Globals.WriteINI("hotkey", "hotkey_ctrl", "0", Globals.OptionsINI);
                     Globals.WriteINI("hotkey", "hotkey_alt", "0", Globals.OptionsINI);
                     Globals.WriteINI("hotkey", "hotkey_shift", "1", Globals.OptionsINI);
                     Globals.WriteINI("hotkey", "hotkey_windows", "0", Globals.OptionsINI);
                 }
-                else if (chkModifiers.SelectedIndex == 2)
+                else if (cmbModifiers.SelectedIndex == 2)
                 {
                     Globals.WriteINI("hotkey", "hotkey_ctrl", "1", Globals.OptionsINI);
                     Globals.WriteINI("hotkey", "hotkey_alt", "0", Globals.OptionsINI);
                     Globals.WriteINI("hotkey", "hotkey_shift", "0", Globals.OptionsINI);
                     Globals.WriteINI("hotkey", "hotkey_windows", "0", Globals.OptionsINI);
                 }
-                else if (chkModifiers.SelectedIndex == 3)
+                else if (cmbModifiers.SelectedIndex == 3)
                 {
                     Globals.WriteINI("hotkey", "hotkey_ctrl", "0", Globals.OptionsINI);
                     Globals.WriteINI("hotkey", "hotkey_alt", "1", Globals.OptionsINI);
                     Globals.WriteINI("hotkey", "hotkey_shift", "0", Globals.OptionsINI);
                     Globals.WriteINI("hotkey", "hotkey_windows", "0", Globals.OptionsINI);
                 }
-                else if (chkModifiers.SelectedIndex == 4)
+                else if (cmbModifiers.SelectedIndex == 4)
                 {
                     Globals.WriteINI("hotkey", "hotkey_ctrl", "0", Globals.OptionsINI);
                     Globals.WriteINI("hotkey", "hotkey_alt", "0", Globals.OptionsINI);
                     Globals.WriteINI("hotkey", "hotkey_shift", "0", Globals.OptionsINI);
                     Globals.WriteINI("hotkey", "hotkey_windows", "1", Globals.OptionsINI);
                 }
-                else if (chkModifiers.SelectedIndex == 5)
+                else if (cmbModifiers.SelectedIndex == 5)
                 {
                     Globals.WriteINI("hotkey", "hotkey_ctrl", "1", Globals.OptionsINI);
                     Globals.WriteINI("hotkey", "hotkey_alt", "1", Globals.OptionsINI);
                     Globals.WriteINI("hotkey", "hotkey_shift", "0", Globals.OptionsINI);
                     Globals.WriteINI("hotkey", "hotkey_windows", "0", Globals.OptionsINI);
                 }
-                else if (chkModifiers.SelectedIndex == 6)
+                else if (cmbModifiers.SelectedIndex == 6)
                 {
                     Globals.WriteINI("hotkey", "hotkey_ctrl", "1", Globals.OptionsINI);
                     Globals.WriteINI("hotkey", "hotkey_alt", "0", Globals.OptionsINI);
                     Globals.WriteINI("hotkey", "hotkey_shift", "1", Globals.OptionsINI);
                     Globals.WriteINI("hotkey", "hotkey_windows", "0", Globals.OptionsINI);
                 }
-                else if (chkModifiers.SelectedIndex == 7)
+                else if (cmbModifiers.SelectedIndex == 7)
                 {
                     Globals.WriteINI("hotkey", "hotkey_ctrl", "0", Globals.OptionsINI);
                     Globals.WriteINI("hotkey", "hotkey_alt", "1", Globals.OptionsINI);
@@ -1332,7 +1332,7 @@ namespace Belnoto
             hotkey_modified = true;
         }
 
-        private void chkModifiers_SelectedIndexChanged(object sender, EventArgs e)
+        private void cmbModifiers_SelectedIndexChanged(object sender, EventArgs e)
         {
             // The load sets the stored combination before finished_loading; only a user's change
             // counts.

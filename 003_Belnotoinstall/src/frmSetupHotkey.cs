@@ -17,7 +17,7 @@ namespace Belnoto_install {
                 private System.Windows.Forms.Label label1;
                 private System.Windows.Forms.TextBox txtHotkey;
                 private System.Windows.Forms.Label label7;
-                private System.Windows.Forms.ComboBox chkModifiers;
+                private System.Windows.Forms.ComboBox cmbModifiers;
                 private System.Windows.Forms.Label label6;
                 private System.Windows.Forms.Button button1;
 
@@ -78,16 +78,16 @@ namespace Belnoto_install {
 
                     // The order of these items is the index that SaveHotkeyToINIFile maps to
                     // modifier flags. Reorder both together.
-                    chkModifiers.Items.Add("None");
-                    chkModifiers.Items.Add("Shift +");
-                    chkModifiers.Items.Add("Ctrl +");
-                    chkModifiers.Items.Add("Alt +");
-                    chkModifiers.Items.Add("Windows key +");
-                    chkModifiers.Items.Add("Ctrl + Alt +");
-                    chkModifiers.Items.Add("Shift + Ctrl +");
-                    chkModifiers.Items.Add("Shift + Alt +");
+                    cmbModifiers.Items.Add("None");
+                    cmbModifiers.Items.Add("Shift +");
+                    cmbModifiers.Items.Add("Ctrl +");
+                    cmbModifiers.Items.Add("Alt +");
+                    cmbModifiers.Items.Add("Windows key +");
+                    cmbModifiers.Items.Add("Ctrl + Alt +");
+                    cmbModifiers.Items.Add("Shift + Ctrl +");
+                    cmbModifiers.Items.Add("Shift + Alt +");
                     // "None" matches the designer default hotkey of ";" with no modifier.
-                    chkModifiers.SelectedIndex = 0;
+                    cmbModifiers.SelectedIndex = 0;
 
                 }
 
@@ -302,7 +302,7 @@ namespace Belnoto_install {
                     // The three quicktab values are non-zero only for a bare hotkey with no
                     // modifier. This matches the welcome text about tapping the hotkey twice or
                     // pressing it with Space or Enter.
-                    if (chkModifiers.SelectedIndex == 0)
+                    if (cmbModifiers.SelectedIndex == 0)
                     {
                         SetupGlobals.WriteINI("quicktab", "hotkey_plus_enter", "3", SetupGlobals.Belnoto5Path + "\\options.ini");
                         SetupGlobals.WriteINI("quicktab", "hotkey_plus_space", "2", SetupGlobals.Belnoto5Path + "\\options.ini");
@@ -319,56 +319,56 @@ namespace Belnoto_install {
                     // Every branch writes all four flags, so no flag is left over from the copied
                     // options.ini. For example, index 6 ("Shift + Ctrl +") gives ctrl=1 and
                     // shift=1.
-                    if (chkModifiers.SelectedIndex == 0)
+                    if (cmbModifiers.SelectedIndex == 0)
                     {
                         SetupGlobals.WriteINI("hotkey", "hotkey_ctrl", "0", SetupGlobals.Belnoto5Path + "\\options.ini");
                         SetupGlobals.WriteINI("hotkey", "hotkey_alt", "0", SetupGlobals.Belnoto5Path + "\\options.ini");
                         SetupGlobals.WriteINI("hotkey", "hotkey_shift", "0", SetupGlobals.Belnoto5Path + "\\options.ini");
                         SetupGlobals.WriteINI("hotkey", "hotkey_windows", "0", SetupGlobals.Belnoto5Path + "\\options.ini");
                     }
-                    else if (chkModifiers.SelectedIndex == 1)
+                    else if (cmbModifiers.SelectedIndex == 1)
                     {
                         SetupGlobals.WriteINI("hotkey", "hotkey_ctrl", "0", SetupGlobals.Belnoto5Path + "\\options.ini");
                         SetupGlobals.WriteINI("hotkey", "hotkey_alt", "0", SetupGlobals.Belnoto5Path + "\\options.ini");
                         SetupGlobals.WriteINI("hotkey", "hotkey_shift", "1", SetupGlobals.Belnoto5Path + "\\options.ini");
                         SetupGlobals.WriteINI("hotkey", "hotkey_windows", "0", SetupGlobals.Belnoto5Path + "\\options.ini");
                     }
-                    else if (chkModifiers.SelectedIndex == 2)
+                    else if (cmbModifiers.SelectedIndex == 2)
                     {
                         SetupGlobals.WriteINI("hotkey", "hotkey_ctrl", "1", SetupGlobals.Belnoto5Path + "\\options.ini");
                         SetupGlobals.WriteINI("hotkey", "hotkey_alt", "0", SetupGlobals.Belnoto5Path + "\\options.ini");
                         SetupGlobals.WriteINI("hotkey", "hotkey_shift", "0", SetupGlobals.Belnoto5Path + "\\options.ini");
                         SetupGlobals.WriteINI("hotkey", "hotkey_windows", "0", SetupGlobals.Belnoto5Path + "\\options.ini");
                     }
-                    else if (chkModifiers.SelectedIndex == 3)
+                    else if (cmbModifiers.SelectedIndex == 3)
                     {
                         SetupGlobals.WriteINI("hotkey", "hotkey_ctrl", "0", SetupGlobals.Belnoto5Path + "\\options.ini");
                         SetupGlobals.WriteINI("hotkey", "hotkey_alt", "1", SetupGlobals.Belnoto5Path + "\\options.ini");
                         SetupGlobals.WriteINI("hotkey", "hotkey_shift", "0", SetupGlobals.Belnoto5Path + "\\options.ini");
                         SetupGlobals.WriteINI("hotkey", "hotkey_windows", "0", SetupGlobals.Belnoto5Path + "\\options.ini");
                     }
-                    else if (chkModifiers.SelectedIndex == 4)
+                    else if (cmbModifiers.SelectedIndex == 4)
                     {
                         SetupGlobals.WriteINI("hotkey", "hotkey_ctrl", "0", SetupGlobals.Belnoto5Path + "\\options.ini");
                         SetupGlobals.WriteINI("hotkey", "hotkey_alt", "0", SetupGlobals.Belnoto5Path + "\\options.ini");
                         SetupGlobals.WriteINI("hotkey", "hotkey_shift", "0", SetupGlobals.Belnoto5Path + "\\options.ini");
                         SetupGlobals.WriteINI("hotkey", "hotkey_windows", "1", SetupGlobals.Belnoto5Path + "\\options.ini");
                     }
-                    else if (chkModifiers.SelectedIndex == 5)
+                    else if (cmbModifiers.SelectedIndex == 5)
                     {
                         SetupGlobals.WriteINI("hotkey", "hotkey_ctrl", "1", SetupGlobals.Belnoto5Path + "\\options.ini");
                         SetupGlobals.WriteINI("hotkey", "hotkey_alt", "1", SetupGlobals.Belnoto5Path + "\\options.ini");
                         SetupGlobals.WriteINI("hotkey", "hotkey_shift", "0", SetupGlobals.Belnoto5Path + "\\options.ini");
                         SetupGlobals.WriteINI("hotkey", "hotkey_windows", "0", SetupGlobals.Belnoto5Path + "\\options.ini");
                     }
-                    else if (chkModifiers.SelectedIndex == 6)
+                    else if (cmbModifiers.SelectedIndex == 6)
                     {
                         SetupGlobals.WriteINI("hotkey", "hotkey_ctrl", "1", SetupGlobals.Belnoto5Path + "\\options.ini");
                         SetupGlobals.WriteINI("hotkey", "hotkey_alt", "0", SetupGlobals.Belnoto5Path + "\\options.ini");
                         SetupGlobals.WriteINI("hotkey", "hotkey_shift", "1", SetupGlobals.Belnoto5Path + "\\options.ini");
                         SetupGlobals.WriteINI("hotkey", "hotkey_windows", "0", SetupGlobals.Belnoto5Path + "\\options.ini");
                     }
-                    else if (chkModifiers.SelectedIndex == 7)
+                    else if (cmbModifiers.SelectedIndex == 7)
                     {
                         SetupGlobals.WriteINI("hotkey", "hotkey_ctrl", "0", SetupGlobals.Belnoto5Path + "\\options.ini");
                         SetupGlobals.WriteINI("hotkey", "hotkey_alt", "1", SetupGlobals.Belnoto5Path + "\\options.ini");
@@ -464,7 +464,7 @@ namespace Belnoto_install {
                     this.label1 = new System.Windows.Forms.Label();
                     this.txtHotkey = new System.Windows.Forms.TextBox();
                     this.label7 = new System.Windows.Forms.Label();
-                    this.chkModifiers = new System.Windows.Forms.ComboBox();
+                    this.cmbModifiers = new System.Windows.Forms.ComboBox();
                     this.label6 = new System.Windows.Forms.Label();
                     this.button1 = new System.Windows.Forms.Button();
                     this.SuspendLayout();
@@ -498,14 +498,14 @@ namespace Belnoto_install {
                     this.label7.TabIndex = 10;
                     this.label7.Text = "Hotkey:";
                     //
-                    // chkModifiers
+                    // cmbModifiers
                     //
-                    this.chkModifiers.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-                    this.chkModifiers.FormattingEnabled = true;
-                    this.chkModifiers.Location = new System.Drawing.Point(84, 271);
-                    this.chkModifiers.Name = "chkModifiers";
-                    this.chkModifiers.Size = new System.Drawing.Size(177, 23);
-                    this.chkModifiers.TabIndex = 9;
+                    this.cmbModifiers.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+                    this.cmbModifiers.FormattingEnabled = true;
+                    this.cmbModifiers.Location = new System.Drawing.Point(84, 271);
+                    this.cmbModifiers.Name = "cmbModifiers";
+                    this.cmbModifiers.Size = new System.Drawing.Size(177, 23);
+                    this.cmbModifiers.TabIndex = 9;
                     //
                     // label6
                     //
@@ -534,7 +534,7 @@ namespace Belnoto_install {
                     this.Controls.Add(this.button1);
                     this.Controls.Add(this.txtHotkey);
                     this.Controls.Add(this.label7);
-                    this.Controls.Add(this.chkModifiers);
+                    this.Controls.Add(this.cmbModifiers);
                     this.Controls.Add(this.label6);
                     this.Controls.Add(this.label1);
                     this.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
