@@ -7,7 +7,7 @@ using Xunit;
 namespace Belnoto.Tests
 {
     /// <summary>
-    /// The add/edit form and the Belnoto folder screens (job 6).
+    /// The add/edit form and the Belnoto folder screens.
     /// </summary>
     public class AddAndFolderTests
     {

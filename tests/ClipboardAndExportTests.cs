@@ -9,7 +9,7 @@ using Xunit;
 namespace Belnoto.Tests
 {
     /// <summary>
-    /// The clipboard history (job 8) and the export of entries (job 10).
+    /// The clipboard history and the export of entries.
     /// </summary>
     public class ClipboardAndExportTests
     {

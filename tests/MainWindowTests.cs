@@ -8,7 +8,7 @@ using Xunit;
 namespace Belnoto.Tests
 {
     /// <summary>
-    /// Belnoto's main window (jobs 1 to 5): its start, the second copy's messages, typing with the
+    /// Belnoto's main window: its start, the second copy's messages, typing with the
     /// popup, launching, and the popup's menu.
     /// </summary>
     public class MainWindowTests

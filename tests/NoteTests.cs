@@ -9,7 +9,7 @@ using Xunit;
 namespace Belnoto.Tests
 {
     /// <summary>
-    /// Notes and their reminders (job 7).
+    /// Notes and their reminders.
     /// </summary>
     public class NoteTests
     {

@@ -8,7 +8,7 @@ using Xunit;
 namespace Belnoto.Tests
 {
     /// <summary>
-    /// The options window and its screens (job 9).
+    /// The options window and its screens.
     /// </summary>
     public class OptionsTests
     {

@@ -12,8 +12,8 @@ using Xunit;
 namespace Belnoto.Tests
 {
     /// <summary>
-    /// WelveTix (jobs 12 to 15) against the sync service stand-in, signed in through the sign-in
-    /// stand-in, and Belnoto's licence check against the licence server stand-in (job 11).
+    /// WelveTix against the sync service stand-in, signed in through the sign-in
+    /// stand-in, and Belnoto's licence check against the licence server stand-in.
     /// </summary>
     public class WelveTixTests
     {
