@@ -36,7 +36,7 @@ namespace Belnoto
             /// The new instance of the program is then closed.
 
             int i;
-            bool b;
+            bool first_instance;
             String command_line = "";
             UInt32 WM_change_to;
 
@@ -49,10 +49,10 @@ namespace Belnoto
 
             }
 
-            // The named mutex is created already owned. b is false when another process already
-            // holds it, which marks a copy as running.
-            Mutex mutex = new Mutex(true, "Belnoto4000", out b);
-            if (b == false)
+            // The named mutex is created already owned. first_instance is false when another
+            // process already holds it, which marks a copy as running.
+            Mutex mutex = new Mutex(true, "Belnoto4000", out first_instance);
+            if (first_instance == false)
             {
                 // Belnoto already running
 
@@ -67,20 +67,20 @@ namespace Belnoto
                 }
                 else
                 {
-                    String f;
+                    String argument_file;
 
                     command_line = command_line.Trim();
                     // Arguments are passed through this file because the posted message carries no
                     // data. wParam and lParam are zero.
-                    f = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\Belnoto5\\command_line_argument.txt";
+                    argument_file = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\Belnoto5\\command_line_argument.txt";
                     try
                     {
                         // Written as Unicode, so the reader must decode it with the same encoding.
-                        File.WriteAllText(f, command_line, Encoding.Unicode);
+                        File.WriteAllText(argument_file, command_line, Encoding.Unicode);
                     }
                     catch
                     {
-                        MessageBox.Show("Belnoto Desktop could not open the file, " + f + ", for writing. " +
+                        MessageBox.Show("Belnoto Desktop could not open the file, " + argument_file + ", for writing. " +
                             "Please make sure you have read and write permission to this directory in Windows.",
                             "Belnoto Desktop");
                         System.Windows.Forms.Application.Exit();

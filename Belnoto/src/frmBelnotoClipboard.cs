@@ -408,12 +408,12 @@ namespace Belnoto
         private void InsertEntryIntoPreviousWindow()
         {
             //Copy the entry and paste it into the previous window.
-            string s1 = "";
+            string entry_text = "";
             try
             {
                 int index = dataGridView1.CurrentRow.Index;
                 int real_array_index = int.Parse(dataGridView1.Rows[index].Tag.ToString());
-                s1 = frmMain_instance.belnoto_clipboard[real_array_index].clipboard_text;
+                entry_text = frmMain_instance.belnoto_clipboard[real_array_index].clipboard_text;
             }
             catch (Exception ee)
             {
@@ -424,7 +424,7 @@ namespace Belnoto
             //All set.
             frmMain_instance.running_text_function = true;
             // The current clipboard text is saved so it can be restored after the simulated paste.
-            string s2 = Clipboard.GetText(); //Backup so we can put it back in the clipboard, if possible.
+            string clipboard_backup = Clipboard.GetText(); //Backup so we can put it back in the clipboard, if possible.
             // The form is hidden before the keystrokes so that the previous window has focus when
             // Ctrl+V arrives.
             this.Hide();
@@ -436,7 +436,7 @@ namespace Belnoto
             {
                 try
                 {
-                    Clipboard.SetText(s1);
+                    Clipboard.SetText(entry_text);
                     worked = true;
                     break;
                 }
@@ -475,7 +475,7 @@ namespace Belnoto
                 // Waits again before restoring, so the target can read the inserted text before
                 // the clipboard changes back. A failed restore is ignored.
                 frmMain.Wait(wait_time_before_inserting);
-                Clipboard.SetText(s2);
+                Clipboard.SetText(clipboard_backup);
             }
             catch
             {
@@ -567,14 +567,14 @@ namespace Belnoto
                 int index = dataGridView1.CurrentRow.Index;
                 int real_index = int.Parse(dataGridView1.Rows[index].Tag.ToString());
 
-                string s2 = frmMain_instance.belnoto_clipboard[real_index].clipboard_text;
+                string entry_text = frmMain_instance.belnoto_clipboard[real_index].clipboard_text;
 
-                frmAdd f1 = new frmAdd(frmMain_instance);
+                frmAdd add_form = new frmAdd(frmMain_instance);
                 // The entry's full text is prefilled. This window closes only if opening the form
                 // succeeded.
-                f1.changing_entry = 3;
-                f1.txtTextFunction.Text = s2;
-                f1.Show();
+                add_form.changing_entry = 3;
+                add_form.txtTextFunction.Text = entry_text;
+                add_form.Show();
             }
             catch (Exception ee)
             {
@@ -618,10 +618,10 @@ namespace Belnoto
 
         private void moreOptionsToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            frmOptions f1 = new frmOptions(frmMain_instance);
+            frmOptions options_form = new frmOptions(frmMain_instance);
             // Opens the options form directly on its clipboard tab.
-            f1.start_with_clipboard_tab = true;
-            f1.Show();
+            options_form.start_with_clipboard_tab = true;
+            options_form.Show();
         }
 
         private void dataGridView1_CellMouseDoubleClick(object sender, DataGridViewCellMouseEventArgs e)

@@ -283,10 +283,10 @@ namespace Belnoto_install {
                     if (System.IO.Directory.Exists(SetupGlobals.Belnoto3Path) && !System.IO.File.Exists(idx_path))
                     {
                         // We've detected a prior installation of Belnoto 3 and the user hasn't already imported keywords
-                        frmSetupPriorVersion f = new frmSetupPriorVersion();
+                        frmSetupPriorVersion prior_version_form = new frmSetupPriorVersion();
                         // Show is not modal, so the caller cancels this form's close to keep it
                         // alive while the dialog is open.
-                        f.Show();
+                        prior_version_form.Show();
                         return true; // will now be handled in frmSetupPriorVersion
                     }
                     SetupGlobals.ExitApplication(true);
