@@ -77,7 +77,8 @@ namespace Belnoto
             string ini_file = NotesDir + "\\" + UniqueID.ToString() + ".ini";
             string note_text = "";
 
-            if (existing_note && System.IO.File.Exists(ini_file))
+            // Both existing-note branches below show the saved text.
+            if (existing_note)
             {
                 try
                 {
@@ -91,7 +92,10 @@ namespace Belnoto
                     BeginInvoke(new System.Action(Close));
                     return;
                 }
+            }
 
+            if (existing_note && System.IO.File.Exists(ini_file))
+            {
                 txtNote.Text = note_text;
                 lblNote.Text = note_text;
                 FormatLabelLinks();
@@ -109,7 +113,7 @@ namespace Belnoto
                     lblNote.Visible = true;
                     pictureBox1.Visible = true;
                     KeepNoteOnTop(1);
-                    PlaySound(Globals.WorkPath + "\\notes\\" + UniqueID + ".ini");
+                    PlaySound(ini_file);
                 }
                 else
                 {
@@ -118,18 +122,6 @@ namespace Belnoto
             }
             else if (existing_note && !System.IO.File.Exists(ini_file))
             {
-                try
-                {
-                    note_text = System.IO.File.ReadAllText(text_file);
-                }
-                catch (System.Exception ex)
-                {
-                    // An unreadable note is closed once shown, so no save writes its empty editor
-                    // over the file.
-                    System.Windows.Forms.MessageBox.Show("Belnoto Desktop could not read the note " + text_file + ". " + ex.Message, "Belnoto Desktop");
-                    BeginInvoke(new System.Action(Close));
-                    return;
-                }
                 txtNote.Text = note_text;
                 lblNote.Text = note_text;
                 FormatLabelLinks();
